@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
-using ClassLibrary_system;
 using ClassLibrary_common;
 using ClassLibrary_language;
 using ClassLibrary_parameter;

@@ -68,7 +68,7 @@ namespace ClassLibrary_DRAWING
 
             // The same visibility checks as the bank zones apply, so a fresh region that is not
             // displayed or is disabled draws nothing.
-            if (rg.DISPLAY && (rg.STATUS != enable_status.disable) && rg.EDIT_FLAG == false)
+            if (rg.DISPLAY && (rg.STATUS != region_status.region_null) && rg.EDIT_FLAG == false)
             {
                 g_in.FillRegion(b_rg, rg.data_to_draw_region());
 

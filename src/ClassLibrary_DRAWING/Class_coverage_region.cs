@@ -89,7 +89,7 @@ namespace ClassLibrary_DRAWING
 
             // A zone is filled and outlined only when it is displayed, not disabled and not being
             // edited.
-            if (rg.DISPLAY && (rg.STATUS != enable_status.disable) && rg.EDIT_FLAG == false)
+            if (rg.DISPLAY && (rg.STATUS != region_status.region_null) && rg.EDIT_FLAG == false)
             {
                 g_in.FillRegion(b_rg, rg.data_to_draw_region());
 

@@ -10,6 +10,10 @@ namespace ClassLibrary_common
     /// </summary>
     public class Class_REGION
     {
+        /// <summary>
+        /// 角度点数量: 225°到-45°, 每0.5°一点
+        /// </summary>
+        public const int SAMPLE_NUM = 541;
         // ***********成员数据*********
         /// <summary>
         /// 规则区编号
