@@ -57,6 +57,8 @@ namespace ClassLibrary_File
             
             form_new_build.ShowDialog();
             int result = form_new_build.lt;
+            if (result >= 0)//新工程首次保存时询问文件名
+                file_name = "";
             return result;
         }
         //打开文件
@@ -64,7 +66,7 @@ namespace ClassLibrary_File
         {
             Class_data_interface ls_data=null;
             //设置打开文件格式
-            this.openFileDialog1.Filter = "*.lnls|";
+            this.openFileDialog1.Filter = "*.lnls|*.lnls";
             this.openFileDialog1.FileName = "";
             if (this.openFileDialog1.ShowDialog() == DialogResult.OK)
             {
@@ -76,6 +78,7 @@ namespace ClassLibrary_File
                         BinaryFormatter bFormatter = new BinaryFormatter();
                         ls_data = (Class_data_interface)bFormatter.Deserialize(file_s);
                     }
+                    this.file_name = file_name;
                     //写入最近打开文档
                     if (near_open_document.Count < 10)
                     {
@@ -110,6 +113,7 @@ namespace ClassLibrary_File
                     BinaryFormatter bFormatter = new BinaryFormatter();
                     ls_data = (Class_data_interface)bFormatter.Deserialize(file_s);
                 }
+                this.file_name = file_name;
                 if (near_open_document.Count < 10)
                 {
                     near_open_document.Add(file_name.ToString());
@@ -139,7 +143,7 @@ namespace ClassLibrary_File
                 this.saveFileDialog1.FileName = ls_data_in.document_name;//当前文件名
                 this.saveFileDialog1.AddExtension = true;
                 this.saveFileDialog1.DefaultExt = "lnls";//保存格式
-                this.saveFileDialog1.Filter = "*.lnls|";
+                this.saveFileDialog1.Filter = "*.lnls|*.lnls";
                 if (this.saveFileDialog1.ShowDialog() == DialogResult.OK)
                 {
                     file_name = this.saveFileDialog1.FileName;
@@ -166,7 +170,7 @@ namespace ClassLibrary_File
             this.saveFileDialog1.FileName = ls_data_in.document_name;//当前文件名
             this.saveFileDialog1.AddExtension = true;
             this.saveFileDialog1.DefaultExt = "lnls";//保存格式
-            this.saveFileDialog1.Filter = "*.lnls|";
+            this.saveFileDialog1.Filter = "*.lnls|*.lnls";
             if (this.saveFileDialog1.ShowDialog() == DialogResult.OK)
             {
                 string file_name = this.saveFileDialog1.FileName;
@@ -175,6 +179,7 @@ namespace ClassLibrary_File
                     BinaryFormatter bFormatter = new BinaryFormatter();
                     bFormatter.Serialize(file_s, ls_data_in);
                 }
+                this.file_name = file_name;
             }
         }
     }

@@ -1458,8 +1458,9 @@ namespace ClassLibrary_common
         /// <param name="use_bank_num_in">使用BANKs数量</param>
         public void set_use_bank_num(int use_bank_num_in)
         {
-            // Reducing the number of banks resets all switch settings: bank 0 gets 0 and the other
-            // banks get 1. Switch entries that refer to removed banks do not survive.
+            // Reducing the number of banks resets all switch settings: bank 0 gets 1 and the other
+            // banks get 0, as Class_BANK starts them. Switch entries that refer to removed banks do
+            // not survive.
             if (use_bank_num_in < use_bank_num)
             {
                 for (int i = 0; i < max_bank_num; i++)
@@ -1469,15 +1470,15 @@ namespace ClassLibrary_common
                     BankGroup[i].SWITCH_ENABLE_3 = false;
                     if (i == 0)
                     {
-                        BankGroup[i].SWITCH_NUM_1 = 0;
-                        BankGroup[i].SWITCH_NUM_2 = 0;
-                        BankGroup[i].SWITCH_NUM_3 = 0;
-                    }
-                    else
-                    {
                         BankGroup[i].SWITCH_NUM_1 = 1;
                         BankGroup[i].SWITCH_NUM_2 = 1;
                         BankGroup[i].SWITCH_NUM_3 = 1;
+                    }
+                    else
+                    {
+                        BankGroup[i].SWITCH_NUM_1 = 0;
+                        BankGroup[i].SWITCH_NUM_2 = 0;
+                        BankGroup[i].SWITCH_NUM_3 = 0;
                     }
                 }
             }

@@ -775,8 +775,8 @@ namespace ClassLibrary_common
             CdataIn.bank_switch_time = BankItems.BANK_SWITCH_TIME_CODE;
 
             // Bank arrays are always sized for 16 groups whatever the model. Only the first
-            // MAX_BANK_NUM entries are filled, and the rest keep their array defaults.
-            CdataIn.bank_note = new string[16];
+            // MAX_BANK_NUM entries are filled; the other notes stay "" as the fresh record has
+            // them, and the other arrays keep their defaults.
             for (int i = 0; i < BankItems.MAX_BANK_NUM; i++)
             {
                 CdataIn.bank_note[i] = BankItems.BankGroup[i].NOTE;
@@ -1243,6 +1243,8 @@ namespace ClassLibrary_common
 
             // 区域组相关信息
             BankItems = new Class_Bank_Items(data.type);
+            BankItems.set_safe_min_check_object(safe_min_check_object_code);
+            BankItems.set_warn_min_check_object(warn_min_check_object_code);
             // The number of used banks is applied before the per-group data is read.
             BankItems.set_use_bank_num(data.use_bank_num);
             BankItems.BANK_SWITCH_TIME_CODE = data.bank_switch_time;
