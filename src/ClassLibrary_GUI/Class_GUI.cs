@@ -95,6 +95,7 @@ namespace ClassLibrary_GUI
             menu_strip_items.toolStripMenuItem4.Click += new EventHandler(toolStripMenuItem4_Click);
             menu_strip_items.全区域旋转ToolStripMenuItem.Click += new EventHandler(全区域旋转ToolStripMenuItem_Click);
             menu_strip_items.全区域移动DToolStripMenuItem.Click += new EventHandler(全区域移动DToolStripMenuItem_Click);
+            menu_strip_items.自动绘图ToolStripMenuItem.Click += new EventHandler(自动绘图ToolStripMenuItem_Click);
 
 
             menu_strip_items.显示VToolStripMenuItem.MouseEnter += new EventHandler(显示VToolStripMenuItem_MouseEnter);
@@ -110,6 +111,9 @@ namespace ClassLibrary_GUI
             menu_strip_items.mmToolStripMenuItem3.Click += new EventHandler(mmToolStripMenuItem3_Click);
             menu_strip_items.直角坐标ToolStripMenuItem.Click += new EventHandler(直角坐标ToolStripMenuItem_Click);
             menu_strip_items.极坐标PToolStripMenuItem.Click += new EventHandler(极坐标PToolStripMenuItem_Click);
+            menu_strip_items.开始ToolStripMenuItem.Click += new EventHandler(开始ToolStripMenuItem_Click);
+            menu_strip_items.暂停ToolStripMenuItem.Click += new EventHandler(暂停ToolStripMenuItem_Click);
+            menu_strip_items.清除CToolStripMenuItem.Click += new EventHandler(清除CToolStripMenuItem_Click);
 
 
             menu_strip_items.整体点ToolStripMenuItem.Click += new EventHandler(整体点ToolStripMenuItem_Click);
@@ -141,6 +145,8 @@ namespace ClassLibrary_GUI
 
 
             //2.0化を行いました
+
+            form_version = new Form_version();
 
             this.tool_strip_items.toolStrip.Parent = this.form_main;
             // The tool bar sits directly under the 25-px menu bar.
@@ -506,8 +512,6 @@ namespace ClassLibrary_GUI
             // The auto-draw dialog is created once per init and reused for each auto-draw request.
             from_auto_draw = new Form_auto_draw();
             auto_draw_start_flag = false;
-
-            form_version = new Form_version();
         }
 
         Form_version form_version;
@@ -774,6 +778,11 @@ namespace ClassLibrary_GUI
             command_detect.all_region_move();
         }
 
+        private void 自动绘图ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            command_detect.auto_draw_region();
+        }
+
         #endregion
 
 
@@ -862,6 +871,21 @@ namespace ClassLibrary_GUI
             menu_strip_items.set_coordinate_type(CoordinateType.polar);
             command_detect.coordinate_type_input(CoordinateType.polar);
             status_strip.set_coordinate_type(CoordinateType.polar);
+        }
+
+        private void 开始ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            command_detect.measure_distance_start();
+        }
+
+        private void 暂停ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            command_detect.measure_distance_stop();
+        }
+
+        private void 清除CToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            command_detect.measure_distance_clear();
         }
 
         private void 整体点ToolStripMenuItem_Click(object sender, EventArgs e)
@@ -1057,8 +1081,8 @@ namespace ClassLibrary_GUI
 
         private void 版本AToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // The version dialog is created in init_main_windows_object, so this item works only
-            // after init.
+            // The version dialog is created in the constructor, so this item works before any
+            // project is open.
             form_version.ShowDialog();
         }
 

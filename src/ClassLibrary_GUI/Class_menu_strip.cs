@@ -1,7 +1,5 @@
 using System.Drawing;
 using System.Windows.Forms;
-using ClassLibrary_CommunicationCMD;
-using ClassLibrary_COMMUNICATION;
 namespace ClassLibrary_GUI
 {
     /// <summary>

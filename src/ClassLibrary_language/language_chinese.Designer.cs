@@ -408,6 +408,24 @@ namespace ClassLibrary_language {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to 常开.
+        /// </summary>
+        public static string 常开 {
+            get {
+                return ResourceManager.GetString("常开", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to 延时10s关闭.
+        /// </summary>
+        public static string 延时10s关闭 {
+            get {
+                return ResourceManager.GetString("延时10s关闭", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to 延时时间.
         /// </summary>
         public static string 延时时间 {
@@ -795,6 +813,15 @@ namespace ClassLibrary_language {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to 背光状态.
+        /// </summary>
+        public static string 背光状态 {
+            get {
+                return ResourceManager.GetString("背光状态", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to 自动绘图.
         /// </summary>
         public static string 自动绘图 {
@@ -827,6 +854,15 @@ namespace ClassLibrary_language {
         public static string 警戒区域2 {
             get {
                 return ResourceManager.GetString("警戒区域2", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to 警戒区域最大距离.
+        /// </summary>
+        public static string 警戒区域最大距离 {
+            get {
+                return ResourceManager.GetString("警戒区域最大距离", resourceCulture);
             }
         }
         
@@ -872,6 +908,42 @@ namespace ClassLibrary_language {
         public static string 软件版本 {
             get {
                 return ResourceManager.GetString("软件版本", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to 辅助输出.
+        /// </summary>
+        public static string 辅助输出 {
+            get {
+                return ResourceManager.GetString("辅助输出", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to 辅助输出1.
+        /// </summary>
+        public static string 辅助输出1 {
+            get {
+                return ResourceManager.GetString("辅助输出1", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to 辅助输出2.
+        /// </summary>
+        public static string 辅助输出2 {
+            get {
+                return ResourceManager.GetString("辅助输出2", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to 辅助输出3.
+        /// </summary>
+        public static string 辅助输出3 {
+            get {
+                return ResourceManager.GetString("辅助输出3", resourceCulture);
             }
         }
         
