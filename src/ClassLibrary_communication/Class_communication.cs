@@ -563,11 +563,11 @@ namespace ClassLibrary_communication
             this.continuous_data_buffer = new byte[1101];
             this.single_communication = true;
             this.continuous_communication = false;
+            // Assigned before the receive thread starts, which locks on it from its first pass.
+            this.locker = new object();
             this.thread_data_receive = new Thread(this.continuous_data_dispose);
 
             this.thread_data_receive.Start(); // 启动连续数据接收线程，通过该线程一直接收数据，并根据命令判断执行什么操作，一直在进行独立于ui线程之外的额外的线程，这样接收连续查询命令的回复时ui线程不会被卡
-
-            this.locker = new object();
 
 
             // Holds 541 distances followed by 8 status values.
@@ -1261,6 +1261,10 @@ namespace ClassLibrary_communication
                 }
                 if (!thread_flag) // 若不为连续数据通信，则等待
                 {
+                    // Mono's SerialPort never raises DataReceived, so while no stream runs this
+                    // loop hands the bytes of a one-shot reply to sp_DataReceived itself.
+                    if (this.sp.IsOpen)
+                        this.sp_DataReceived(this.sp, null);
                     Thread.Sleep(100);
                     continue;
                 }

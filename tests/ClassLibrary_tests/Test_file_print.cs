@@ -49,7 +49,7 @@ namespace ClassLibrary_tests
         /// <summary>
         /// Every field of two records, arrays element by element.
         /// </summary>
-        static void same(Class_data_interface expected, Class_data_interface actual)
+        internal static void same(Class_data_interface expected, Class_data_interface actual)
         {
             foreach (FieldInfo f in typeof(Class_data_interface).GetFields())
             {

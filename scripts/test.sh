@@ -1,0 +1,8 @@
+#!/usr/bin/env bash
+# Builds and runs all tests: starts the PDF printer, builds the pseudo-terminal shim that the
+# device tests need (stubs/pty_shim.c) and runs the tests on Xvfb. Extra arguments go to dotnet test.
+set -euo pipefail
+cd "$(dirname "$0")/.."
+scripts/printer.sh
+gcc -shared -fPIC -o stubs/pty_shim.so stubs/pty_shim.c -ldl
+LD_PRELOAD="$PWD/stubs/pty_shim.so" xvfb-run -a dotnet test laserscan.sln "$@"
