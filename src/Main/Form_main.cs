@@ -262,7 +262,11 @@ namespace Main
             });
         }
 
-        private void Form_main_FormClosed(object sender, FormClosedEventArgs e)
+        /// <summary>
+        /// FormClosing, not FormClosed: under Mono, File ▸ Exit (Application.Exit) raises only
+        /// FormClosing, and the device link's receive thread would keep the program alive.
+        /// </summary>
+        private void Form_main_FormClosing(object sender, FormClosingEventArgs e)
         {
             gui.close_windows();
             communication.Dispose();

@@ -47,6 +47,7 @@ namespace ClassLibrary_tests
         {
             device.Kill();
             device.WaitForExit();
+            File.Delete(port);
         }
 
         static object field(object o, string path)
