@@ -1,37 +1,14 @@
-using System;
-using System.Text;
-using System.Windows.Forms;
-
 namespace ClassLibrary_communication
 {
     /// <summary>
-    /// 设置密码窗口: mima_flag is set when OK is pressed with a new password; mima holds its bytes.
+    /// 设置密码窗口: the log-in window asking for the new password; mima_flag is set when OK is
+    /// pressed with one, mima holds its bytes.
     /// </summary>
-    public partial class Form_set_password : Form
+    public class Form_set_password : Form_log_in
     {
-        public bool mima_flag;
-        public byte[] mima;
-
         public Form_set_password()
         {
-            InitializeComponent();
-        }
-
-        // The form is reused: every showing starts empty and not confirmed.
-        protected override void OnVisibleChanged(EventArgs e)
-        {
-            if (Visible)
-            {
-                mima_flag = false;
-                textBox_mima.Text = "";
-            }
-            base.OnVisibleChanged(e);
-        }
-
-        private void button_ok_Click(object sender, EventArgs e)
-        {
-            mima = Encoding.ASCII.GetBytes(textBox_mima.Text);
-            mima_flag = mima.Length > 0;
+            this.Text = "设置密码";
         }
     }
 }
