@@ -52,25 +52,12 @@ namespace ClassLibrary_tests
 
         static object field(object o, string path)
         {
-            foreach (string name in path.Split('.'))
-                o = o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
-            return o;
-        }
-
-        static ToolStripMenuItem item(ToolStripItemCollection items, string name)
-        {
-            foreach (ToolStripMenuItem i in items.OfType<ToolStripMenuItem>())
-            {
-                ToolStripMenuItem found = i.Name == name ? i : item(i.DropDownItems, name);
-                if (found != null)
-                    return found;
-            }
-            return null;
+            return Test_ui.field(o, path);
         }
 
         void menu(string name)
         {
-            item(form.Controls.OfType<MenuStrip>().First().Items, name).PerformClick();
+            Test_ui.menu(form, name).PerformClick();
         }
 
         /// <summary>

@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -61,6 +63,35 @@ namespace ClassLibrary_tests
         public static void press(Form form, string button)
         {
             ((Button)find(form, c => c.Name == button)).PerformClick();
+        }
+
+        /// <summary>
+        /// A private field or property, or a chain of them separated by dots.
+        /// </summary>
+        public static object field(object o, string path)
+        {
+            const BindingFlags any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+            foreach (string name in path.Split('.'))
+            {
+                FieldInfo f = null;
+                for (Type t = o.GetType(); f == null && t != null; t = t.BaseType)
+                    f = t.GetField(name, any);
+                o = f != null ? f.GetValue(o) : o.GetType().GetProperty(name, any).GetValue(o);
+            }
+            return o;
+        }
+
+        static IEnumerable<ToolStripMenuItem> items(ToolStripItemCollection c)
+        {
+            return c.OfType<ToolStripMenuItem>().SelectMany(i => new[] { i }.Concat(items(i.DropDownItems)));
+        }
+
+        /// <summary>
+        /// A menu item of a window's menu bar, by name.
+        /// </summary>
+        public static ToolStripMenuItem menu(Form f, string name)
+        {
+            return items(f.Controls.OfType<MenuStrip>().Single().Items).Single(i => i.Name == name);
         }
 
         public static Control find(Control parent, Func<Control, bool> match)
