@@ -1261,9 +1261,9 @@ namespace ClassLibrary_communication
                 }
                 if (!thread_flag) // 若不为连续数据通信，则等待
                 {
-                    // Mono's SerialPort never raises DataReceived, so while no stream runs this
-                    // loop hands the bytes of a one-shot reply to sp_DataReceived itself.
-                    if (this.sp.IsOpen)
+                    // Mono's SerialPort never raises DataReceived, so there, while no stream
+                    // runs, this loop hands the bytes of a one-shot reply to sp_DataReceived.
+                    if (this.sp.IsOpen && Type.GetType("Mono.Runtime") != null)
                         this.sp_DataReceived(this.sp, null);
                     Thread.Sleep(100);
                     continue;
