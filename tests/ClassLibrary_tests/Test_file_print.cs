@@ -182,17 +182,23 @@ namespace ClassLibrary_tests
             int pages = -1;
             Test_ui.run(() =>
             {
-                Test_ui.answer<PrintPreviewDialog>(f =>
-                {
-                    PreviewPrintController preview = new PreviewPrintController();
-                    f.Document.PrintController = preview;
-                    f.Document.Print();
-                    pages = preview.GetPreviewPageInfo().Length;
-                    f.Close();
-                });
+                Test_ui.answer<PrintPreviewDialog>(f => pages = preview_pages(f));
                 new Class_print().print_report(ls.ToDataInterface(), 1000);
             });
             return pages;
+        }
+
+        /// <summary>
+        /// Renders the open preview's document again through a preview controller, closes the
+        /// preview and returns the page count.
+        /// </summary>
+        internal static int preview_pages(PrintPreviewDialog f)
+        {
+            PreviewPrintController preview = new PreviewPrintController();
+            f.Document.PrintController = preview;
+            f.Document.Print();
+            f.Close();
+            return preview.GetPreviewPageInfo().Length;
         }
 
         [Fact]

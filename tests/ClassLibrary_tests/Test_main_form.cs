@@ -673,14 +673,7 @@ namespace ClassLibrary_tests
                 {
                     PrintDocument document = (PrintDocument)field(f, "print.printDocument1");
                     int pages = 0;
-                    expect<PrintPreviewDialog>(d =>
-                    {
-                        PreviewPrintController preview = new PreviewPrintController();
-                        d.Document.PrintController = preview;
-                        d.Document.Print();
-                        pages = preview.GetPreviewPageInfo().Length;
-                        d.Close();
-                    }, () => tool(f, "toolStripButton_report_file"));
+                    expect<PrintPreviewDialog>(d => pages = Test_file_print.preview_pages(d), () => tool(f, "toolStripButton_report_file"));
                     Assert.Equal(5, pages);     // LS4B: 4 pages and one for each bank used
 
                     expect(Test_ui.answer(d => d.Text == "Page Setup", d =>
