@@ -670,12 +670,18 @@ namespace ClassLibrary_GUI
         {
             // The monitor and set modes are switched inside the work area. The monitor start and
             // stop notifications come back through the WorkRegion events.
-            WorkRegion.switch_to_monitor();
+            if (WorkRegion != null)
+            {
+                WorkRegion.switch_to_monitor();
+            }
         }
 
         private void 设定模式CToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            WorkRegion.switch_to_set();
+            if (WorkRegion != null)
+            {
+                WorkRegion.switch_to_set();
+            }
         }
 
 
@@ -1103,14 +1109,20 @@ namespace ClassLibrary_GUI
             // The language is set on both the menu and the work area. Each must be told, because
             // neither updates the other.
             menu_strip_items.set_language_english();
-            WorkRegion.set_language_english();
+            if (WorkRegion != null)
+            {
+                WorkRegion.set_language_english();
+            }
 
         }
 
         private void 汉语ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             menu_strip_items.set_language_chinese();
-            WorkRegion.set_language_chinese();
+            if (WorkRegion != null)
+            {
+                WorkRegion.set_language_chinese();
+            }
 
         }
 

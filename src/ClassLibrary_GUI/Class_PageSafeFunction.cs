@@ -125,10 +125,12 @@ namespace ClassLibrary_GUI
             label_ProtectRegionMaxDistanceContent.Parent   = group_OSSD;
             label_ProtectRegionMaxDistanceContent.Location = new Point(208, 62);
             label_ProtectRegionMaxDistanceContent.Size     = new Size(41, 12);
+            label_ProtectRegionMaxDistanceContent.AutoSize = true;
 
             label_ProtectRegionMaxDistanceUnit.Parent   = group_OSSD;
             label_ProtectRegionMaxDistanceUnit.Location = new Point(258, 62);
             label_ProtectRegionMaxDistanceUnit.Size     = new Size(11, 12);
+            label_ProtectRegionMaxDistanceUnit.AutoSize = true;
             label_ProtectRegionMaxDistanceUnit.Text     = "m";
 
 

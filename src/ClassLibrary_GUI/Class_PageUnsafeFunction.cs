@@ -99,10 +99,12 @@ namespace ClassLibrary_GUI
             label_WarnRegionMaxDistanceContent.Parent   = group_WARN;
             label_WarnRegionMaxDistanceContent.Location = new Point(208, 62);
             label_WarnRegionMaxDistanceContent.Size     = new Size(41, 12);
+            label_WarnRegionMaxDistanceContent.AutoSize = true;
 
             label_WarnRegionMaxDistanceUnit.Parent   = group_WARN;
             label_WarnRegionMaxDistanceUnit.Location = new Point(258, 62);
             label_WarnRegionMaxDistanceUnit.Size     = new Size(11, 12);
+            label_WarnRegionMaxDistanceUnit.AutoSize = true;
             label_WarnRegionMaxDistanceUnit.Text     = "m";
 
             group_AUX.Parent   = panel_UnsafeFunction;

@@ -650,6 +650,25 @@ namespace ClassLibrary_tests
         }
 
         [Fact]
+        public void Language_and_mode_menus_work_before_a_project_is_open()
+        {
+            Test_ui.run(() =>
+            {
+                using (Form_main f = start(null))
+                {
+                    click(f, "eNGLISHToolStripMenuItem");
+                    Assert.Equal(english.文件, menu(f, "文件FToolStripMenuItem").Text);
+                    click(f, "监视模式MToolStripMenuItem");
+                    click(f, "设定模式CToolStripMenuItem");
+                    click(f, "汉语ToolStripMenuItem");
+                    Assert.Equal(chinese.文件 + "(F)", menu(f, "文件FToolStripMenuItem").Text);
+                    Assert.True(f.Visible && !f.IsDisposed);
+                    Assert.Null(project(f));
+                }
+            });
+        }
+
+        [Fact]
         public void Help_menu_shows_the_manual_message_and_the_version()
         {
             Test_ui.run(() =>
