@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
+using System.Runtime.Serialization;
 using System.Windows.Forms;
 using ClassLibrary_data_interface;
 using System.Runtime.Serialization.Formatters.Binary;
@@ -34,6 +36,22 @@ namespace ClassLibrary_File
             if (handler != null)
             {
                 handler(this, e);
+            }
+        }
+
+        //读文件时只创建工程数据类及其字段的类型, 文件中的其他类型不被创建
+        private class data_interface_binder : SerializationBinder
+        {
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                if (typeName == typeof(Class_data_interface).FullName)
+                    return typeof(Class_data_interface);
+                foreach (FieldInfo field in typeof(Class_data_interface).GetFields())
+                {
+                    if (typeName == field.FieldType.FullName)
+                        return field.FieldType;
+                }
+                throw new SerializationException("不是工程文件的类型: " + typeName);
             }
         }
 
@@ -76,6 +94,7 @@ namespace ClassLibrary_File
                     using (Stream file_s = File.OpenRead(file_name))
                     {
                         BinaryFormatter bFormatter = new BinaryFormatter();
+                        bFormatter.Binder = new data_interface_binder();
                         ls_data = (Class_data_interface)bFormatter.Deserialize(file_s);
                     }
                     this.file_name = file_name;
@@ -111,6 +130,7 @@ namespace ClassLibrary_File
                 using (Stream file_s = File.OpenRead(file_name))
                 {
                     BinaryFormatter bFormatter = new BinaryFormatter();
+                    bFormatter.Binder = new data_interface_binder();
                     ls_data = (Class_data_interface)bFormatter.Deserialize(file_s);
                 }
                 this.file_name = file_name;

@@ -85,6 +85,37 @@ namespace ClassLibrary_tests
             });
         }
 
+        /// <summary>
+        /// A serializable type that is not a project; it records that a file made it.
+        /// </summary>
+        [Serializable]
+        public class Not_a_project : System.Runtime.Serialization.IDeserializationCallback
+        {
+            public static bool made;
+            public void OnDeserialization(object sender) { made = true; }
+        }
+
+        [Fact]
+        public void Open_makes_only_a_project_from_the_file()
+        {
+            Test_ui.run(() =>
+            {
+                string path = temp_file("other.lnls");
+                using (Stream s = File.Create(path))
+                    new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Serialize(s, new Not_a_project());
+                Not_a_project.made = false;
+                string text = null;
+                Test_ui.answer(f => f.GetType().Name == "MessageBoxForm", f =>
+                {
+                    text = (string)Test_ui.field(f, "msgbox_text");
+                    ((Button)Test_ui.find(f, c => c.Text == "OK")).PerformClick();
+                });
+                Assert.Null(read(path));
+                Assert.Equal("文件打开失败！", text);
+                Assert.False(Not_a_project.made, "the file made an object of another type");
+            });
+        }
+
         [Fact]
         public void Save_writes_to_the_file_last_opened_or_saved_and_asks_for_a_new_project()
         {
