@@ -154,10 +154,10 @@ namespace ClassLibrary_GUI
             // The strip is scrolled by pixel offset: the maximum is the total width of all used
             // bank columns minus the visible width, clamped to 0 when they all fit. For example 8
             // banks of 60 pixels in a 300-pixel panel give 480 - 300 = 180; 4 such banks give -60,
-            // so 0.
+            // so 0. A scroll bar reaches only Maximum - LargeChange + 1, so LargeChange - 1 is added.
             if ((laserscan_in.BankItems.USE_BANK_NUM * this.bank_select_items.control_width - this.panel_BankSelect.Width) >= 0)
             {
-                this.hscrollbar_BankSelect.Maximum = laserscan_in.BankItems.USE_BANK_NUM * this.bank_select_items.control_width - this.panel_BankSelect.Width;
+                this.hscrollbar_BankSelect.Maximum = laserscan_in.BankItems.USE_BANK_NUM * this.bank_select_items.control_width - this.panel_BankSelect.Width + this.hscrollbar_BankSelect.LargeChange - 1;
             }
             else
             {
@@ -258,7 +258,7 @@ namespace ClassLibrary_GUI
             // past its end.
             if (this.bank_select_items.Use_Bank_Num * this.bank_select_items.control_width - this.panel_BankSelect.Width >= 0)
             {
-                this.hscrollbar_BankSelect.Maximum = this.bank_select_items.Use_Bank_Num * this.bank_select_items.control_width - this.panel_BankSelect.Width;
+                this.hscrollbar_BankSelect.Maximum = this.bank_select_items.Use_Bank_Num * this.bank_select_items.control_width - this.panel_BankSelect.Width + this.hscrollbar_BankSelect.LargeChange - 1;
             }
             else
             {
@@ -277,7 +277,7 @@ namespace ClassLibrary_GUI
             // already holds the new count.
             if (this.bank_select_items.Use_Bank_Num * this.bank_select_items.control_width - this.panel_BankSelect.Width >= 0)
             {
-                this.hscrollbar_BankSelect.Maximum = this.bank_select_items.Use_Bank_Num * this.bank_select_items.control_width - this.panel_BankSelect.Width;
+                this.hscrollbar_BankSelect.Maximum = this.bank_select_items.Use_Bank_Num * this.bank_select_items.control_width - this.panel_BankSelect.Width + this.hscrollbar_BankSelect.LargeChange - 1;
             }
             else
             {

@@ -658,11 +658,11 @@ namespace ClassLibrary_GUI
             // This divider at y = 104 falls between the view row ending at 66 + 30 = 96 and the
             // selection row starting at 112. If icon sizes or spacing change, this constant must
             // move with them.
-            g.DrawLine(new Pen(Brushes.Black), new Point(0, 104), new Point(panel_DrawTool.Width, 104));
+            g.DrawLine(Pens.Black, new Point(0, 104), new Point(panel_DrawTool.Width, 104));
             // This divider at y = 378 falls between the curve row ending at 340 + 30 = 370 and the
             // measuring row starting at 386. It is a fixed number, so it is not derived from the
             // layout formulas.
-            g.DrawLine(new Pen(Brushes.Black), new Point(0, 378), new Point(panel_DrawTool.Width, 378));
+            g.DrawLine(Pens.Black, new Point(0, 378), new Point(panel_DrawTool.Width, 378));
 
 
         }
@@ -935,6 +935,7 @@ namespace ClassLibrary_GUI
             button_Return.Dispose();
             //重做
             button_Redo.Dispose();
+            toolTip1.Dispose();
         }
 
 

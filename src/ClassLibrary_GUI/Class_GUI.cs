@@ -444,17 +444,21 @@ namespace ClassLibrary_GUI
 
         public void init_main_windows_object(Class_LASERSCAN laserscan_in)
         {
+            // The previous scanner object no longer reports to this GUI.
+            if (laserscan != null)
+                laserscan.BankItems.bankgroup_status_renew_event -= new EventHandler<Class_Bank_Items.bankgroup_status_renew_EventArgs>(BankItems_bankgroup_status_renew_event);
             laserscan = laserscan_in;
             // The tool bar is enabled here once a scanner object is attached.
             tool_strip_items.toolStrip.Enabled = true;
 
-            // On a repeat init, the previous work area and rotate dialog are disposed before new
-            // ones replace them. The rotate dialog is always created together with WorkRegion, so
-            // the WorkRegion check covers both.
+            // On a repeat init, the previous work area, rotate and auto-draw dialogs are disposed
+            // before new ones replace them. The dialogs are always created together with
+            // WorkRegion, so the WorkRegion check covers them.
             if (WorkRegion != null)
             {
                 this.WorkRegion.Dispose();
                 this.form_draw_direction.Dispose();
+                this.from_auto_draw.Dispose();
             }
             this.WorkRegion = new Class_WorkRegion();
             this.form_draw_direction = new Form_draw_plane_rotate();
@@ -486,6 +490,7 @@ namespace ClassLibrary_GUI
             WorkRegion.monitor_stop_event += new EventHandler<EventArgs>(WorkRegion_monitor_stop_event);
 
 
+            form_main.SizeChanged -= new EventHandler(form_main_SizeChanged);
             form_main.SizeChanged += new EventHandler(form_main_SizeChanged);
 
 
@@ -627,8 +632,8 @@ namespace ClassLibrary_GUI
         }
 
         /// <summary>
-        /// Nothing is created before init_main_windows_object, so close_windows does nothing if
-        /// init never ran.
+        /// Only the version dialog is created before init_main_windows_object, so close_windows
+        /// disposes only that if init never ran.
         /// </summary>
         public void close_windows()
         {
@@ -638,7 +643,9 @@ namespace ClassLibrary_GUI
                 this.WorkRegion.Dispose();
                 this.status_strip.Dispose();
                 this.form_draw_direction.Dispose();
+                this.from_auto_draw.Dispose();
             }
+            this.form_version.Dispose();
         }
 
         public void renew_com_status(string s)

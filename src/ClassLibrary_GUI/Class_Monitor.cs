@@ -87,7 +87,7 @@ namespace ClassLibrary_GUI
             // The WARN2 row in the status panel is drawn only while this is 2.
             warn_region_num = 2;
             work_status = true;
-            // Starting at bank 0 means the first update draws bank 0's zones.
+            // Starting at bank 0 means the status shows bank 0 until the first update.
             bank_num = 0;
             RESET_status = 0;
             OSSD_status = 0;
@@ -217,21 +217,20 @@ namespace ClassLibrary_GUI
         {
             //获得显示的扫描区间,先清空
             my_region_list.Clear();
-            // The zones are chosen from the bank number stored by the previous call, before
-            // monit_data[547] is read below, so a bank switch appears in the drawing one update
-            // later.
-            if (bank_num >= 0 && bank_num <= 15)
+            // The zones are chosen from the bank code of this update, monit_data[547], so the
+            // drawing and the status show the same bank.
+            if (monit_data[547] >= 0 && monit_data[547] <= 15)
             {
-                my_region_list.Add(my_laserscan.BankItems.BankGroup[bank_num].protect_region);
-                my_region_list.Add(my_laserscan.BankItems.BankGroup[bank_num].warn1_region);
-                my_region_list.Add(my_laserscan.BankItems.BankGroup[bank_num].warn2_region);
+                my_region_list.Add(my_laserscan.BankItems.BankGroup[monit_data[547]].protect_region);
+                my_region_list.Add(my_laserscan.BankItems.BankGroup[monit_data[547]].warn1_region);
+                my_region_list.Add(my_laserscan.BankItems.BankGroup[monit_data[547]].warn2_region);
             }
             // Codes 100 to 115 refer to the same banks offset by 100, so 103 draws bank 3's zones.
-            if (bank_num >= 100 && bank_num <= 115)
+            if (monit_data[547] >= 100 && monit_data[547] <= 115)
             {
-                my_region_list.Add(my_laserscan.BankItems.BankGroup[bank_num - 100].protect_region);
-                my_region_list.Add(my_laserscan.BankItems.BankGroup[bank_num - 100].warn1_region);
-                my_region_list.Add(my_laserscan.BankItems.BankGroup[bank_num - 100].warn2_region);
+                my_region_list.Add(my_laserscan.BankItems.BankGroup[monit_data[547] - 100].protect_region);
+                my_region_list.Add(my_laserscan.BankItems.BankGroup[monit_data[547] - 100].warn1_region);
+                my_region_list.Add(my_laserscan.BankItems.BankGroup[monit_data[547] - 100].warn2_region);
             }
 
             // For codes outside 0–15 and 100–115 (the 200 range and 91–94) the list stays empty
@@ -330,7 +329,11 @@ namespace ClassLibrary_GUI
             button_enlarge.Dispose();
             button_reduce.Dispose();
             button_NormalDisplay.Dispose();
+            TextBox_message.Font.Dispose();
             TextBox_message.Dispose();
+            sb_red.Dispose();
+            sb_blue.Dispose();
+            status_item_font.Dispose();
         }
 
         //状态显示区的内容服务器

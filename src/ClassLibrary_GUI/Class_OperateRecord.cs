@@ -159,7 +159,7 @@ namespace ClassLibrary_GUI
             {
                 if (BankGroup_in[i].USE_FLAG == false)
                 {
-                    BankGroup[i].USE_FLAG = true;
+                    BankGroup[i].USE_FLAG = false;
                 }
                 else
                 {

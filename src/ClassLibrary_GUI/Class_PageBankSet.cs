@@ -365,9 +365,9 @@ namespace ClassLibrary_GUI
                 }
 
                 // The previous choice is kept when it is still a valid group, otherwise the first
-                // group is used. For example, a previous choice of 3 with 2 groups in use falls
-                // back to 0.
-                if (this.combobox_StopLightNum.Items.Count > num)
+                // group is used. For example, a previous choice of 3 with 2 groups in use, or none
+                // (-1), falls back to 0.
+                if (num >= 0 && this.combobox_StopLightNum.Items.Count > num)
                 {
                     this.combobox_StopLightNum.SelectedIndex = num;
                 }
@@ -425,6 +425,9 @@ namespace ClassLibrary_GUI
                 this.checkbox_StopLightEnable.Enabled = false;
                 this.combobox_StopLightNum.Enabled = false;
                 // The stop-light handler is attached, so this also writes group 0 into the model.
+                // The list is empty when the project had no group in use; group 0 is the one now.
+                if (this.combobox_StopLightNum.Items.Count == 0)
+                    this.combobox_StopLightNum.Items.Add("0");
                 this.combobox_StopLightNum.SelectedIndex = 0;
             }
             else
@@ -457,7 +460,7 @@ namespace ClassLibrary_GUI
 
                 // The same fallback as in the check-box handler: keep the previous group if it
                 // still exists, else group 0.
-                if (this.combobox_StopLightNum.Items.Count > stop_num)
+                if (stop_num >= 0 && this.combobox_StopLightNum.Items.Count > stop_num)
                 {
                     this.combobox_StopLightNum.SelectedIndex = stop_num;
                 }

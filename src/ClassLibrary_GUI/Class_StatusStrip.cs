@@ -139,7 +139,7 @@ namespace ClassLibrary_GUI
         private void panel_statusStrip_Paint(object sender, PaintEventArgs e)
         {
             Graphics g = e.Graphics;
-            Pen bp = new Pen(Brushes.Black);
+            Pen bp = Pens.Black;
             // The fixed x positions 80 and 160 match the gaps between the label x positions 10, 95
             // and 165 set in the constructor. Moving a label means moving its separator too.
             g.DrawLine(bp, new Point(80, 0), new Point(80, panel_statusStrip.Width));

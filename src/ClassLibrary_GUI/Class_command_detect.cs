@@ -955,11 +955,15 @@ namespace ClassLibrary_GUI
                     //拖动标志复位
                     this.drag_start_flag = false;
 
-                    //拖动操作赋值
-                    this.drag_start_region.copy(this.laserscan.BankItems.get_current_edit_region().REGION_POINT_GROUP);
+                    // With no zone selected (all hidden) there is nothing to drag.
+                    if (this.laserscan.BankItems.get_current_edit_region() != null)
+                    {
+                        //拖动操作赋值
+                        this.drag_start_region.copy(this.laserscan.BankItems.get_current_edit_region().REGION_POINT_GROUP);
 
-                    //显示拖动初始位置坐标
-                    On_drag_edit_point_start_event(new drag_edit_point_start_EventArgs(this.picture_real_x, this.picture_real_y));
+                        //显示拖动初始位置坐标
+                        On_drag_edit_point_start_event(new drag_edit_point_start_EventArgs(this.picture_real_x, this.picture_real_y));
+                    }
                 }
                 //移动模式
                 if (draw_method == draw_method_TYPE.shift)
@@ -1016,11 +1020,9 @@ namespace ClassLibrary_GUI
                         this.draw_graph.TYPE == graph_type.rectangle ||
                         this.draw_graph.TYPE == graph_type.circular)
                     {
-                        // The Count == 1 branch is tested before the Count == 0 branch on purpose:
-                        // a first click adds one point and must not fall into the finishing branch
-                        // in the same click. Reversing the two checks would add the first point
-                        // and then, seeing Count == 1, immediately add the same point again and
-                        // commit a zero-size shape.
+                        // The Count == 1 and Count == 0 branches exclude each other: a first click
+                        // adds one point and must not fall into the finishing branch in the same
+                        // click, and the click that finishes a shape must not start the next one.
                         if (this.draw_graph.point_group.Count == 1)      //已有一个点，添加第二个点，绘制完毕
                         {
                             this.draw_graph.point_group.Add(new Point(this.picture_real_x, this.picture_real_y));
@@ -1044,7 +1046,7 @@ namespace ClassLibrary_GUI
                             this.draw_graph.point_group.Clear();
                             this.draw_region_start = false;
                         }
-                        if (this.draw_graph.point_group.Count == 0)     //初始第一个点，添加点后进行绘制
+                        else if (this.draw_graph.point_group.Count == 0)     //初始第一个点，添加点后进行绘制
                         {
                             this.draw_graph.point_group.Add(new Point(this.picture_real_x, this.picture_real_y));
                             On_draw_temporary_graph_event(new draw_temporary_graph_EventArgs(this.draw_graph));
@@ -1391,6 +1393,10 @@ namespace ClassLibrary_GUI
 
                                 this.draw_graph.point_group.Clear();
                                 this.draw_region_start = false;
+                            }
+                            else    //多边形第二个点 继续
+                            {
+                                On_draw_temporary_graph_event(new draw_temporary_graph_EventArgs(this.draw_graph));
                             }
                         }
                         else    //多点绘制 继续

@@ -515,9 +515,14 @@ namespace ClassLibrary_GUI
                 {
                     label_bank_num.ForeColor = Color.Blue;
                     this.Enabled = true;
-                    // Only the first checkbox is enabled here; later switches and the number boxes
-                    // follow from the checkbox handlers as switches are ticked.
+                    // The first checkbox is enabled here; later switches and the number boxes follow
+                    // the switches already ticked, and the checkbox handlers as more are ticked.
                     checkBox_switch_enable_1.Enabled = true;
+                    numericUpDown_switch_order_1.Enabled = checkBox_switch_enable_1.Checked;
+                    checkBox_switch_enable_2.Enabled = checkBox_switch_enable_1.Checked;
+                    numericUpDown_switch_order_2.Enabled = checkBox_switch_enable_2.Checked;
+                    checkBox_switch_enable_3.Enabled = checkBox_switch_enable_2.Checked;
+                    numericUpDown_switch_order_3.Enabled = checkBox_switch_enable_3.Checked;
                     textBox_bank_note.Enabled = true;
                 }
 

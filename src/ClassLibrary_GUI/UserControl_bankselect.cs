@@ -327,6 +327,8 @@ namespace ClassLibrary_GUI
         //全部非表示に
         public void all_not_display()
         {
+            // A hidden zone is no longer the one being edited.
+            all_not_edit();
             checkBox_protect.Checked = false;
             protect_dis = false;
             checkBox_warn1.Checked = false;

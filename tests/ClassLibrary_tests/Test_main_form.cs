@@ -383,6 +383,18 @@ namespace ClassLibrary_tests
                     control<ComboBox>(f, "UnsafeFunction", "combobox_WarnRegionMinCheckSize").SelectedIndex = 1;
                     var data = project(f).ToDataInterface();
                     Assert.Equal(new[] { 2, 0, 1 }, new[] { data.aux1, data.display_light, data.warn_check_object });
+
+                    // A project file with no group in use: choosing one group sets group 0 as the
+                    // stop-light group.
+                    string none = Path.Combine(Path.GetTempPath(), "ls_main_" + Guid.NewGuid().ToString("N") + ".lnls");
+                    data.use_bank_num = 0;
+                    data.stop_send_light_num = 3;
+                    using (Stream s = File.Create(none))
+                        new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Serialize(s, data);
+                    expect(Test_ui.answer_file_dialog(none), () => click(f, "打开OCtrlOToolStripMenuItem"));
+                    page(f, "BankSet");
+                    control<ComboBox>(f, "BankSet", "combobox_BankNum").SelectedIndex = 0;
+                    Assert.Equal(new[] { 1, 0 }, new[] { project(f).BankItems.USE_BANK_NUM, project(f).BankItems.STOP_SEND_LIGHT_NUM });
                 }
             });
         }
@@ -502,6 +514,14 @@ namespace ClassLibrary_tests
                     Assert.Equal(5, field(f, plane + "SF.SFXS"));
                     Control picture = (Control)field(f, REGION + "draw_picture.picturebox_draw");
                     Assert.Equal(new System.Drawing.Point(picture.Width / 2, picture.Height / 2 + 50), origin());
+
+                    // With every zone hidden no zone is selected: a click in arrow mode drags nothing.
+                    push(f, TOOLS + "button_Arrow");
+                    push(f, REGION + "ControlBankSelect.button_AllHide");
+                    int[] hidden = radii(zone(f));
+                    at(f, 0, 2500);
+                    move(f, 0, 3000);
+                    Assert.Equal(hidden, radii(zone(f)));
                 }
             });
         }
