@@ -131,7 +131,7 @@ namespace ClassLibrary_common
                         bankgroup.Add(new Class_BANK(i, 2));
                     }
                 }
-                // USE_FLAG is set to true for every bank, whatever the source bank's value.
+                // USE_FLAG is copied from the source bank.
                 for (int i = 0; i < bank_group_in.Count; i++)
                 {
                     if (bank_group_in[i].USE_FLAG == true)
@@ -140,7 +140,7 @@ namespace ClassLibrary_common
                     }
                     else
                     {
-                        bankgroup[i].USE_FLAG = true;
+                        bankgroup[i].USE_FLAG = false;
                     }
                 }
                 for (int i = 0; i < bank_group_in.Count; i++)
@@ -314,7 +314,7 @@ namespace ClassLibrary_common
                     }
                     else
                     {
-                        bankgroup[i].USE_FLAG = true;
+                        bankgroup[i].USE_FLAG = false;
                     }
                 }
                 for (int i = 0; i < bank_group_in.Count; i++)

@@ -203,8 +203,8 @@ namespace ClassLibrary_common
                     else
                         rp.R = (rp.R / 10) * 10 + 10;
                     // Only radii beyond cr's current boundary in that slot count. If several
-                    // points share a slot, the last one that passes this test is the one kept.
-                    if (rp.R > cr.REGION_POINT_GROUP[rp.N].R)
+                    // points share a slot, the largest one that passes this test is the one kept.
+                    if (rp.R > cr.REGION_POINT_GROUP[rp.N].R && rp.R > REGION_POINT_Temp[rp.N].R)
                     {
                         flag_2 = true;
                         REGION_POINT_Temp[rp.N].N = rp.N;
@@ -285,7 +285,7 @@ namespace ClassLibrary_common
                         rp.R = (rp.R / 10) * 10;
                     else
                         rp.R = (rp.R / 10) * 10 + 10;
-                    if (rp.R > cr.REGION_POINT_GROUP[rp.N].R)
+                    if (rp.R > cr.REGION_POINT_GROUP[rp.N].R && rp.R > REGION_POINT_Temp[rp.N].R)
                     {
                         flag_2 = true;
                         REGION_POINT_Temp[rp.N].N = rp.N;
@@ -802,10 +802,9 @@ namespace ClassLibrary_common
         public static int byte_to_int(byte byte_high, byte byte_low)
         {
             byte[] byte_Data = new byte[4] { 0, 0, 0, 0 };
-            // On a little-endian machine byte_high lands in the least significant position, so
-            // (0x12, 0x34) yields 0x3412. The array overload reads {0x12, 0x34} as 0x1234.
-            byte_Data[0] = byte_high;
-            byte_Data[1] = byte_low;
+            // Same order as the array overload: (0x12, 0x34) yields 0x1234.
+            byte_Data[0] = byte_low;
+            byte_Data[1] = byte_high;
             int int_Data = System.BitConverter.ToInt32(byte_Data, 0);
             return int_Data;
         }

@@ -213,6 +213,7 @@ namespace ClassLibrary_common
                 a++;
             }
             Region re = new Region(gp);
+            gp.Dispose();
             return re;
         }
         /// <summary>
@@ -711,14 +712,14 @@ namespace ClassLibrary_common
             while (n < region_point_group_temp_1.Count)
             {
                 // For a delete, the nearest sample per index wins. An index still at 0 takes the
-                // first sample it sees.
+                // first sample it sees; a sample zeroed above does not replace a kept one.
                 if (region_point_group_temp_2[region_point_group_temp_1[n].N].R == 0)
                 {
                     region_point_group_temp_2[region_point_group_temp_1[n].N].R = region_point_group_temp_1[n].R;
                 }
                 else
                 {
-                    if (region_point_group_temp_1[n].R <= region_point_group_temp_2[region_point_group_temp_1[n].N].R)
+                    if (region_point_group_temp_1[n].R > 0 && region_point_group_temp_1[n].R <= region_point_group_temp_2[region_point_group_temp_1[n].N].R)
                     {
                         region_point_group_temp_2[region_point_group_temp_1[n].N].R = region_point_group_temp_1[n].R;
                     }

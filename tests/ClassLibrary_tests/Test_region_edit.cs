@@ -110,6 +110,15 @@ namespace ClassLibrary_tests
             near(1000, cut, 270);
             near(1150, cut, 210);
             Assert.Equal(5000, cut.REGION_POINT_GROUP[100].R);
+
+            // Lower half of a disc centred (0, 3000), radius 1000, cut from a 2800 mm zone: at 71°
+            // and 109° the ray meets the arc at 2622 and again at 3051, beyond the zone, so the
+            // zone is cut at 2622 on both sides.
+            Class_REGION far = filled(2800);
+            Point far_centre = new Point(0, 3000);
+            Assert.True(far.edit_graph(graph(graph_type.sector, graph_operate.delete, far_centre, new Point(1000, 3000), new Point(1000, 3000), new Point(-1000, 3000), new Point(0, 2500))));
+            near(2620, far, 308);
+            near(2620, far, 232);
         }
 
         [Fact]
