@@ -1421,8 +1421,8 @@ namespace ClassLibrary_communication
             try
             {
                 // Frames over 1024 bytes, such as a download of 79007 data bytes, are written one
-                // byte at a time with a short spin between bytes. Shorter frames go out in a
-                // single Write.
+                // byte at a time with a short spin between bytes; a byte waits while earlier ones
+                // are still in the output buffer. Shorter frames go out in a single Write.
                 if (send.Length > 1024) // 若发送数据大于1024，对其进行切片发送
                 {
                     for (int i = 0; i < send.Length; i++)
@@ -1431,9 +1431,9 @@ namespace ClassLibrary_communication
                         {
                             this.sp.Write(send, i, 1);
                         }
-                        else // 若还有，则进行提示
+                        else // 若还有，则等待后重发这个字符
                         {
-                            MessageBox.Show("dsfs");
+                            i--;
                         }
                         this.time_delay();
                     }
@@ -1810,14 +1810,14 @@ namespace ClassLibrary_communication
 
 
             // 标识数据-wr一次写入40个数据，其余用0补齐
-            data_temp.Add(Convert.ToByte(data.document_name.Length)); // 字符串长度
+            data_temp.Add(Convert.ToByte(Math.Min(data.document_name.Length, 10))); // 字符串长度
             byte[] data_temp_b = string_to_byte(data.document_name);
-            for (int i = 0; i < data_temp_b.Length; i++)
+            for (int i = 0; i < data_temp_b.Length && i < 40; i++)
             {
                 data_temp.Add(data_temp_b[i]);
             }
-            // Padding is added only when the bytes are shorter than the slot. The decoder expects
-            // exactly 40, 80, 160 and 40 bytes for these four sections.
+            // Longer texts are cut to their slot and padding is added only when the bytes are
+            // shorter. The decoder expects exactly 40, 80, 160 and 40 bytes for these four sections.
             if (data_temp_b.Length < 40)
             {
                 for (int i = 0; i < 40 - data_temp_b.Length; i++)
@@ -1826,9 +1826,9 @@ namespace ClassLibrary_communication
                 }
             }
 
-            data_temp.Add(Convert.ToByte(data.user_name.Length)); // 字符串长度
+            data_temp.Add(Convert.ToByte(Math.Min(data.user_name.Length, 20))); // 字符串长度
             data_temp_b = string_to_byte(data.user_name);
-            for (int i = 0; i < data_temp_b.Length; i++)
+            for (int i = 0; i < data_temp_b.Length && i < 80; i++)
             {
                 data_temp.Add(data_temp_b[i]);
             }
@@ -1840,9 +1840,9 @@ namespace ClassLibrary_communication
                 }
             }
 
-            data_temp.Add(Convert.ToByte(data.note.Length)); // 字符串长度
+            data_temp.Add(Convert.ToByte(Math.Min(data.note.Length, 40))); // 字符串长度
             data_temp_b = string_to_byte(data.note);
-            for (int i = 0; i < data_temp_b.Length; i++)
+            for (int i = 0; i < data_temp_b.Length && i < 160; i++)
             {
                 data_temp.Add(data_temp_b[i]);
             }
@@ -1856,9 +1856,9 @@ namespace ClassLibrary_communication
 
             for (int i = 0; i < 16; i++)
             {
-                data_temp.Add(Convert.ToByte(data.bank_note[i].Length)); // 字符串长度
+                data_temp.Add(Convert.ToByte(Math.Min(data.bank_note[i].Length, 10))); // 字符串长度
                 data_temp_b = string_to_byte(data.bank_note[i]);
-                for (int j = 0; j < data_temp_b.Length; j++)
+                for (int j = 0; j < data_temp_b.Length && j < 40; j++)
                 {
                     data_temp.Add(data_temp_b[j]);
                 }

@@ -141,10 +141,13 @@ namespace ClassLibrary_tests
                 laserscan.BankItems.set_use_bank_num(3);
                 laserscan.BankItems.BankGroup[1].warn1_region.REGION_POINT_GROUP[270].R = 2500;
                 laserscan.BankItems.BankGroup[1].warn1_region.STATUS = region_status.normal;
+                // A note longer than its 10-character slot goes down cut to the slot.
+                laserscan.BankItems.BankGroup[2].NOTE = "bank two, door side";
                 Class_data_interface sent = laserscan.ToDataInterface();
                 menu("下载ToolStripMenuItem");
                 Assert.Contains("下载成功！", messages);
                 menu("上传ToolStripMenuItem");
+                sent.bank_note[2] = "bank two, ";
                 Test_file_print.same(sent, laserscan.ToDataInterface());
 
                 // Initialise brings back the factory configuration.
