@@ -21,10 +21,13 @@ namespace ClassLibrary_DRAWING
         {
             pen_coordinate_axis.Dispose();
             pen_grid.Dispose();
-            font_space.Dispose();
+            if (font_space != null)
+                font_space.Dispose();
         }
         public void draw(Class_draw_plane draw_plan)
         {
+            if (font_space != null)
+                font_space.Dispose();
             font_space = new Font("Arial", 8f / draw_plan.SF.value);
             draw_plan.transform();
             switch (coordinate_type)

@@ -248,6 +248,8 @@ namespace ClassLibrary_DRAWING
           tempRegion.Exclude(max_protect_draw_region);//exclude max
           HatchBrush tBrush2 = new HatchBrush(HatchStyle.Percent60, black_color, Max_Background_Color);
           draw_plan.g.FillRegion(tBrush2, tempRegion);
+          tBrush2.Dispose();
+          tempRegion.Dispose();
         }
         else
         {
@@ -256,6 +258,8 @@ namespace ClassLibrary_DRAWING
           tempRegion.Exclude(max_warn_draw_region);
           HatchBrush tBrush2 = new HatchBrush(HatchStyle.Percent60, black_color, Max_Background_Color);
           draw_plan.g.FillRegion(tBrush2, tempRegion);
+          tBrush2.Dispose();
+          tempRegion.Dispose();
         }
       }
 
@@ -268,7 +272,7 @@ namespace ClassLibrary_DRAWING
           if (edit_point_group[i].DISPLAY_FLAG == true)
           {
             if (edit_point_group[i].SELECT_STATUS == true)
-                draw_plan.g.FillRegion(new SolidBrush(Color.Red), edit_point_group[i].REGION);
+                draw_plan.g.FillRegion(Brushes.Red, edit_point_group[i].REGION);
             else
               draw_plan.g.FillRegion(point_brush, edit_point_group[i].REGION);
           }
@@ -282,7 +286,8 @@ namespace ClassLibrary_DRAWING
           {
             if (edit_point_group[i].DISPLAY_FLAG == true)
               continue;
-            draw_plan.g.DrawRectangle(new Pen(selected_point_brush), edit_point_group[i].RECTANGLE);
+            using (Pen selected_point_pen = new Pen(selected_point_brush))
+              draw_plan.g.DrawRectangle(selected_point_pen, edit_point_group[i].RECTANGLE);
           }
         }
       }
@@ -300,8 +305,16 @@ namespace ClassLibrary_DRAWING
         // This must run after temp1 has been XORed, because it relies on temp1 already holding the
         // difference.
         temp2.Xor(temp1);
-        draw_plan.g.FillRegion(new SolidBrush(current_region.COLOR), temp2);
+        using (SolidBrush temp_brush = new SolidBrush(current_region.COLOR))
+          draw_plan.g.FillRegion(temp_brush, temp2);
+        temp1.Dispose();
+        temp2.Dispose();
+        temp3.Dispose();
       }
+      tBrush.Dispose();
+      point_brush.Dispose();
+      selected_point_brush.Dispose();
+      hatchBrush.Dispose();
     }
 
     public void set_ALL_EDIT_POINT(bool flag)
@@ -360,13 +373,13 @@ namespace ClassLibrary_DRAWING
       {
         c = Color.FromArgb(150, rg.COLOR.R, rg.COLOR.G, rg.COLOR.B);
       }
-      SolidBrush tempBrush = new SolidBrush(c);
-      Pen tempPen = new Pen(c);
-      // This check comes after the brush and pen are created, so a hidden or null region returns
-      // without drawing anything.
+      // A hidden or null region returns without drawing anything, before a brush or pen is made.
       if ((rg.DISPLAY == false) || (rg.STATUS == region_status.region_null))
        return;
-      g_in.FillRegion(tempBrush, rg.data_to_draw_region());
+      SolidBrush tempBrush = new SolidBrush(c);
+      Pen tempPen = new Pen(c);
+      using (Region fill_region = rg.data_to_draw_region())
+        g_in.FillRegion(tempBrush, fill_region);
 
       {
         // temp_OK means an outline run is open. A point with R > 0 either opens a run from the
@@ -406,6 +419,8 @@ namespace ClassLibrary_DRAWING
           }
         }
       }
+      tempBrush.Dispose();
+      tempPen.Dispose();
     }
     private void set_max_region_data(Class_REGION r, int r1, int r2)
     {

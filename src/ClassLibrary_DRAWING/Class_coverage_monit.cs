@@ -63,6 +63,9 @@ namespace ClassLibrary_DRAWING
 
             //讀取繪圖資料
             Color c = Color.FromArgb(50, 0, 0, 200);
+            // The brush and pen of the previous call are released before new ones replace them.
+            if (b_rg != null) b_rg.Dispose();
+            if (p_rg != null) p_rg.Dispose();
             b_rg = new SolidBrush(c);
             p_rg = new Pen(c);
 
@@ -70,7 +73,8 @@ namespace ClassLibrary_DRAWING
             // displayed or is disabled draws nothing.
             if (rg.DISPLAY && (rg.STATUS != region_status.region_null) && rg.EDIT_FLAG == false)
             {
-                g_in.FillRegion(b_rg, rg.data_to_draw_region());
+                using (Region fill_region = rg.data_to_draw_region())
+                    g_in.FillRegion(b_rg, fill_region);
 
                 // The outline is drawn as a polyline that breaks at points with R 0, each piece
                 // closed back to the scanner origin.

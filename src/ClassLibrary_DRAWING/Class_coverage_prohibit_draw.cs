@@ -73,6 +73,7 @@ namespace ClassLibrary_DRAWING
             SolidRegion2.AddLine((DRAW_RANGE_RADIUS), (DRAW_RANGE_RADIUS), (DRAW_RANGE_RADIUS), -(DRAW_RANGE_RADIUS));
             SolidRegion2.AddLine((DRAW_RANGE_RADIUS), -(DRAW_RANGE_RADIUS), -(DRAW_RANGE_RADIUS), -(DRAW_RANGE_RADIUS));
             all_draw_region = new Region(SolidRegion2);
+            SolidRegion2.Dispose();
 
             //畫右邊不畫的區域
             GraphicsPath SolidRegion = new GraphicsPath();
@@ -85,6 +86,7 @@ namespace ClassLibrary_DRAWING
             SolidRegion.AddLine((DRAW_RANGE_RADIUS), -(DRAW_RANGE_RADIUS), (DRAW_RANGE_RADIUS), -(my_parameter.SCAN_RANGE_Y));
             SolidRegion.AddLine((DRAW_RANGE_RADIUS), -(my_parameter.SCAN_RANGE_Y), 0, 0);
             rg_notdraw_right = new Region(SolidRegion);
+            SolidRegion.Dispose();
 
             //範圍外圍
             max_protect_region_30 = new Class_REGION(0, region_type.protect);
@@ -312,6 +314,7 @@ namespace ClassLibrary_DRAWING
             }
 
             Region rg_notdraw = new Region(SolidRegion);
+            SolidRegion.Dispose();
             // The XOR with the full square keeps the area inside the square but outside the
             // outline. Any part of the outline beyond the square is kept as well.
             rg_notdraw.Xor(all_draw_region);

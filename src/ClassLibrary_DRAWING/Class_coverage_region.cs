@@ -84,6 +84,9 @@ namespace ClassLibrary_DRAWING
            
             //讀取繪圖資料
             Color c = rg.COLOR;
+            // The brush and pen of the previous call are released before new ones replace them.
+            if (b_rg != null) b_rg.Dispose();
+            if (p_rg != null) p_rg.Dispose();
             b_rg = new SolidBrush(c);
             p_rg = new Pen(c);
 
@@ -91,7 +94,8 @@ namespace ClassLibrary_DRAWING
             // edited.
             if (rg.DISPLAY && (rg.STATUS != region_status.region_null) && rg.EDIT_FLAG == false)
             {
-                g_in.FillRegion(b_rg, rg.data_to_draw_region());
+                using (Region fill_region = rg.data_to_draw_region())
+                    g_in.FillRegion(b_rg, fill_region);
 
                 // Walks the points as a polyline. A point with R 0 ends the current segment, and
                 // the outline goes back to the origin at both ends of each segment.

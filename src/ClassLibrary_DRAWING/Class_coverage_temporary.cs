@@ -221,6 +221,8 @@ namespace ClassLibrary_DRAWING
                     }
                 }
             }
+            p_temporary.Dispose();
+            b.Dispose();
         }
         //    renew the data of temporary draw 
         public void renew_coverage_temporara_data(ClassLibrary_common.Class_graph graph)

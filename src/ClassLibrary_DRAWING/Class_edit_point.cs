@@ -97,6 +97,7 @@ namespace ClassLibrary_DRAWING
                 center_point_in.X - (int)((width - 4) / (2 * sf)),
                 center_point_in.Y - (int)((width - 4) / (2 * sf)),
                 (int)((width - 4) / (sf)), (int)((width - 4) / (sf)));
+            region.Dispose();
             region =
                 new System.Drawing.Region(r);
             display_flag = display_flag_in;
