@@ -105,6 +105,7 @@ namespace ClassLibrary_Print
                 }
             }
             Region reg = new Region(path);
+            path.Dispose();
             return reg;
         }
 

@@ -26,7 +26,7 @@ namespace ClassLibrary_Print
             int i;
             for (i = 0; i < row_num +1; i++)
             {
-                g.DrawLine(new Pen(Brushes.Black), new Point(position.X, position.Y + i * ( font.Height + row_space)), new Point(position.X + width, position.Y + i * (font.Height + row_space)));
+                g.DrawLine(Pens.Black, new Point(position.X, position.Y + i * ( font.Height + row_space)), new Point(position.X + width, position.Y + i * (font.Height + row_space)));
             }
 
             // Uses column_num + 1 lines so both the left and right outer edges are drawn;
@@ -35,7 +35,7 @@ namespace ClassLibrary_Print
             {
                 // Integer division: width 500 with 3 columns gives 166-pixel columns, so the last
                 // line is at 498, two pixels left of the row lines' end.
-                g.DrawLine(new Pen(Brushes.Black), new Point(position.X + i * (width / column_num), position.Y), new Point(position.X + i * (width / column_num), position.Y + row_num * ( row_space + font.Height)));
+                g.DrawLine(Pens.Black, new Point(position.X + i * (width / column_num), position.Y), new Point(position.X + i * (width / column_num), position.Y + row_num * ( row_space + font.Height)));
             }
             // Filled after the lines, so the header and second row cover their own borders; header
             // text needs a light brush.

@@ -37,19 +37,19 @@ namespace ClassLibrary_Print
             // bottom.
             for (i = 0; i < row_num + 1; i++)
             {
-                g.DrawLine(new Pen(Brushes.Black), new Point(position.X, position.Y + i * (font.Height + row_space)), new Point(position.X + width, position.Y + i * (font.Height + row_space)));
+                g.DrawLine(Pens.Black, new Point(position.X, position.Y + i * (font.Height + row_space)), new Point(position.X + width, position.Y + i * (font.Height + row_space)));
             }
 
             // Stops before column_num, so the right edge is not drawn by this loop; with 4 columns
             // the lines fall at 0, 100, 200 and 300.
             for (i = 0; i < column_num; i++)
             {
-                g.DrawLine(new Pen(Brushes.Black), new Point(position.X + i * width_first_column, position.Y), new Point(position.X + i * width_first_column, position.Y + row_num * (row_space + font.Height)));
+                g.DrawLine(Pens.Black, new Point(position.X + i * width_first_column, position.Y), new Point(position.X + i * width_first_column, position.Y + row_num * (row_space + font.Height)));
             }
 
             // Separate divider at two equal-width columns; with width 600 and 4 columns it falls
             // at 300, the same spot as the fourth fixed-pitch line.
-            g.DrawLine(new Pen(Brushes.Black), new Point(position.X + 2 * (width / column_num), position.Y), new Point(position.X + 2 * (width / column_num), position.Y + row_num * (row_space + font.Height)));
+            g.DrawLine(Pens.Black, new Point(position.X + 2 * (width / column_num), position.Y), new Point(position.X + 2 * (width / column_num), position.Y + row_num * (row_space + font.Height)));
             // The fills come after the lines and paint over them in the first two rows, so the
             // header text must be drawn in a light brush to show on the black.
             g.FillRectangle(Brushes.Black, new Rectangle(position.X, position.Y, width, row_space + font.Height));                               //画第一行的底色

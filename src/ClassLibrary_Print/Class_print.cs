@@ -1405,7 +1405,7 @@ namespace ClassLibrary_Print
             form_set.draw_cell(g, 3, 2, ls_data.document_name, Brushes.Black);
             form_set.draw_cell(g, 4, 2, ls_data.user_name, Brushes.Black);
             form_set.draw_cell(g, 5, 2, ls_data.note, Brushes.Black);
-            g.DrawLine(new Pen(Brushes.Black), new Point(0, page_height - 30), new Point(page_width, page_height - 30));
+            g.DrawLine(Pens.Black, new Point(0, page_height - 30), new Point(page_width, page_height - 30));
             g.DrawString("制造商：Example Industries ", font_word, Brushes.Black, 0, page_height - 28);
             // The page total is last_page_count, which is recomputed on every page from ls_data,
             // so it stays constant within a job.
@@ -1622,20 +1622,22 @@ namespace ClassLibrary_Print
             // lines.
             for (int i = 0; i < ls_parameter.Draw_Range * 2 / grid_space+1; i++)
             {
-                g.DrawLine(new Pen(Brushes.Gray, 1), -ls_parameter.Draw_Range, -ls_parameter.Draw_Range + i * grid_space, ls_parameter.Draw_Range, -ls_parameter.Draw_Range + i * grid_space);
-                g.DrawLine(new Pen(Brushes.Gray, 1), -ls_parameter.Draw_Range + i * grid_space, -ls_parameter.Draw_Range, -ls_parameter.Draw_Range + i * grid_space, ls_parameter.Draw_Range);
+                g.DrawLine(Pens.Gray, -ls_parameter.Draw_Range, -ls_parameter.Draw_Range + i * grid_space, ls_parameter.Draw_Range, -ls_parameter.Draw_Range + i * grid_space);
+                g.DrawLine(Pens.Gray, -ls_parameter.Draw_Range + i * grid_space, -ls_parameter.Draw_Range, -ls_parameter.Draw_Range + i * grid_space, ls_parameter.Draw_Range);
             }
-            g.DrawLine(new Pen(Brushes.Blue, 1), -ls_parameter.Draw_Range, 0, ls_parameter.Draw_Range, 0);
-            g.DrawLine(new Pen(Brushes.Blue, 1), 0, -ls_parameter.Draw_Range, 0, ls_parameter.Draw_Range);
+            g.DrawLine(Pens.Blue, -ls_parameter.Draw_Range, 0, ls_parameter.Draw_Range, 0);
+            g.DrawLine(Pens.Blue, 0, -ls_parameter.Draw_Range, 0, ls_parameter.Draw_Range);
             // Y is flipped back so the axis labels are not printed upside down. Labels are placed
             // every second grid line, and their font size is divided by the scale so they print at
             // about 8 points.
             g.ScaleTransform(1, -1);
+            Font font_axis = new Font("Arial", 8 / full_ref);
             for (int i = 0; i < ls_parameter.Draw_Range / grid_space + 1; i++)
             {
-                g.DrawString((-ls_parameter.Draw_Range + i * grid_space * 2).ToString(), new Font("Arial", 8 / full_ref), Brushes.Black, -ls_parameter.Draw_Range + i * grid_space * 2, 0);
-                g.DrawString((ls_parameter.Draw_Range - i * grid_space * 2).ToString(), new Font("Arial", 8 / full_ref), Brushes.Black, 0, -ls_parameter.Draw_Range + i * grid_space * 2);
+                g.DrawString((-ls_parameter.Draw_Range + i * grid_space * 2).ToString(), font_axis, Brushes.Black, -ls_parameter.Draw_Range + i * grid_space * 2, 0);
+                g.DrawString((ls_parameter.Draw_Range - i * grid_space * 2).ToString(), font_axis, Brushes.Black, 0, -ls_parameter.Draw_Range + i * grid_space * 2);
             }
+            font_axis.Dispose();
             // This restores the upward Y axis before the shading and the zones are drawn.
             g.ScaleTransform(1, -1);
             System.Drawing.Drawing2D.GraphicsPath path = new System.Drawing.Drawing2D.GraphicsPath();
@@ -1645,6 +1647,7 @@ namespace ClassLibrary_Print
             path.AddLine(-ls_parameter.Draw_Range, -ls_parameter.Draw_Range, ls_parameter.Draw_Range, -ls_parameter.Draw_Range);
             path.AddLine(ls_parameter.Draw_Range, -ls_parameter.Draw_Range, 0, 0);
             Region r = new Region(path);
+            path.Dispose();
 
             Color c1 = Color.FromArgb(150, 180, 180, 180);
             SolidBrush gray_sb1 = new SolidBrush(c1);
@@ -1783,23 +1786,26 @@ namespace ClassLibrary_Print
             g.ScaleTransform(full_ref, full_ref);
             for (int i = 0; i < ls_parameter.Draw_Range * 2 / grid_space + 1; i++)
             {
-                g.DrawLine(new Pen(Brushes.Gray, 1), -ls_parameter.Draw_Range, -ls_parameter.Draw_Range + i * grid_space, ls_parameter.Draw_Range, -ls_parameter.Draw_Range + i * grid_space);
-                g.DrawLine(new Pen(Brushes.Gray, 1), -ls_parameter.Draw_Range + i * grid_space, -ls_parameter.Draw_Range, -ls_parameter.Draw_Range + i * grid_space, ls_parameter.Draw_Range);
+                g.DrawLine(Pens.Gray, -ls_parameter.Draw_Range, -ls_parameter.Draw_Range + i * grid_space, ls_parameter.Draw_Range, -ls_parameter.Draw_Range + i * grid_space);
+                g.DrawLine(Pens.Gray, -ls_parameter.Draw_Range + i * grid_space, -ls_parameter.Draw_Range, -ls_parameter.Draw_Range + i * grid_space, ls_parameter.Draw_Range);
             }
-            g.DrawLine(new Pen(Brushes.Blue, 1), -ls_parameter.Draw_Range, 0, ls_parameter.Draw_Range, 0);
-            g.DrawLine(new Pen(Brushes.Blue, 1), 0, -ls_parameter.Draw_Range, 0, ls_parameter.Draw_Range);
+            g.DrawLine(Pens.Blue, -ls_parameter.Draw_Range, 0, ls_parameter.Draw_Range, 0);
+            g.DrawLine(Pens.Blue, 0, -ls_parameter.Draw_Range, 0, ls_parameter.Draw_Range);
             g.ScaleTransform(1, -1);
+            Font font_axis = new Font("Arial", 8 / full_ref);
             for (int i = 0; i < ls_parameter.Draw_Range / grid_space + 1; i++)
             {
-                g.DrawString((-ls_parameter.Draw_Range + i * grid_space * 2).ToString(), new Font("Arial", 8 / full_ref), Brushes.Black, -ls_parameter.Draw_Range + i * grid_space * 2, 0);
-                g.DrawString((ls_parameter.Draw_Range - i * grid_space * 2).ToString(), new Font("Arial", 8 / full_ref), Brushes.Black, 0, -ls_parameter.Draw_Range + i * grid_space * 2);
+                g.DrawString((-ls_parameter.Draw_Range + i * grid_space * 2).ToString(), font_axis, Brushes.Black, -ls_parameter.Draw_Range + i * grid_space * 2, 0);
+                g.DrawString((ls_parameter.Draw_Range - i * grid_space * 2).ToString(), font_axis, Brushes.Black, 0, -ls_parameter.Draw_Range + i * grid_space * 2);
             }
+            font_axis.Dispose();
             g.ScaleTransform(1, -1);
             System.Drawing.Drawing2D.GraphicsPath path = new System.Drawing.Drawing2D.GraphicsPath();
             path.AddLine(0, 0, -ls_parameter.Draw_Range, -ls_parameter.Draw_Range);
             path.AddLine(-ls_parameter.Draw_Range, -ls_parameter.Draw_Range, ls_parameter.Draw_Range, -ls_parameter.Draw_Range);
             path.AddLine(ls_parameter.Draw_Range, -ls_parameter.Draw_Range, 0, 0);
             Region r = new Region(path);
+            path.Dispose();
 
             Color c1 = Color.FromArgb(150, 180, 180, 180);
             SolidBrush gray_sb1 = new SolidBrush(c1);
@@ -1827,7 +1833,8 @@ namespace ClassLibrary_Print
             Pen pen1 = new Pen(rg.COLOR);
             if (rg.STATUS != region_status.region_null)
             {
-                g_in.FillRegion(sb, rg.data_to_draw_region());
+                using (Region fill_region = rg.data_to_draw_region())
+                    g_in.FillRegion(sb, fill_region);
                 bool flag = false;
                 for (int i = 0; i < rg.REGION_POINT_GROUP.Length; i++)
                 {
@@ -1884,6 +1891,8 @@ namespace ClassLibrary_Print
                     }
                 }
             }
+            sb.Dispose();
+            pen1.Dispose();
         }
 
 
