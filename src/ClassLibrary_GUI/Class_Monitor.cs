@@ -217,20 +217,21 @@ namespace ClassLibrary_GUI
         {
             //获得显示的扫描区间,先清空
             my_region_list.Clear();
-            // The zones are chosen from the bank code of this update, monit_data[547], so the
-            // drawing and the status show the same bank.
-            if (monit_data[547] >= 0 && monit_data[547] <= 15)
+            // The zones are chosen from the bank code of this update, so the drawing and the
+            // status show the same bank.
+            int data_bank_num = monit_data[547];
+            if (data_bank_num >= 0 && data_bank_num <= 15)
             {
-                my_region_list.Add(my_laserscan.BankItems.BankGroup[monit_data[547]].protect_region);
-                my_region_list.Add(my_laserscan.BankItems.BankGroup[monit_data[547]].warn1_region);
-                my_region_list.Add(my_laserscan.BankItems.BankGroup[monit_data[547]].warn2_region);
+                my_region_list.Add(my_laserscan.BankItems.BankGroup[data_bank_num].protect_region);
+                my_region_list.Add(my_laserscan.BankItems.BankGroup[data_bank_num].warn1_region);
+                my_region_list.Add(my_laserscan.BankItems.BankGroup[data_bank_num].warn2_region);
             }
             // Codes 100 to 115 refer to the same banks offset by 100, so 103 draws bank 3's zones.
-            if (monit_data[547] >= 100 && monit_data[547] <= 115)
+            if (data_bank_num >= 100 && data_bank_num <= 115)
             {
-                my_region_list.Add(my_laserscan.BankItems.BankGroup[monit_data[547] - 100].protect_region);
-                my_region_list.Add(my_laserscan.BankItems.BankGroup[monit_data[547] - 100].warn1_region);
-                my_region_list.Add(my_laserscan.BankItems.BankGroup[monit_data[547] - 100].warn2_region);
+                my_region_list.Add(my_laserscan.BankItems.BankGroup[data_bank_num - 100].protect_region);
+                my_region_list.Add(my_laserscan.BankItems.BankGroup[data_bank_num - 100].warn1_region);
+                my_region_list.Add(my_laserscan.BankItems.BankGroup[data_bank_num - 100].warn2_region);
             }
 
             // For codes outside 0–15 and 100–115 (the 200 range and 91–94) the list stays empty

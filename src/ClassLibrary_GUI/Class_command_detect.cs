@@ -956,10 +956,11 @@ namespace ClassLibrary_GUI
                     this.drag_start_flag = false;
 
                     // With no zone selected (all hidden) there is nothing to drag.
-                    if (this.laserscan.BankItems.get_current_edit_region() != null)
+                    Class_REGION current_region = this.laserscan.BankItems.get_current_edit_region();
+                    if (current_region != null)
                     {
                         //拖动操作赋值
-                        this.drag_start_region.copy(this.laserscan.BankItems.get_current_edit_region().REGION_POINT_GROUP);
+                        this.drag_start_region.copy(current_region.REGION_POINT_GROUP);
 
                         //显示拖动初始位置坐标
                         On_drag_edit_point_start_event(new drag_edit_point_start_EventArgs(this.picture_real_x, this.picture_real_y));
