@@ -880,7 +880,10 @@ namespace ClassLibrary_communication
             this.clear_sp_receive_buffer(); // 先清空串口接收缓冲区
             // Cleared here as well as inside send_data, so no bytes left from an earlier exchange
             // can be read as this reply.
-            this.buffer.Clear(); // 先清空紧急接受缓冲区
+            lock (this.buffer)
+            {
+                this.buffer.Clear(); // 先清空紧急接受缓冲区
+            }
             this.send_data(); // 进行发送
             this.com_status = communication_status_enum.down_load; // 改变通信状态
             this.f_upload.set_time_and_text(12 * 1000, "下载数据中，请等待！"); // 显示进度条
@@ -1386,7 +1389,10 @@ namespace ClassLibrary_communication
         /// </summary>
         private void send_data()
         {
-            this.buffer.Clear();
+            lock (this.buffer)
+            {
+                this.buffer.Clear();
+            }
             this.send_list.Clear();
 
             // 生成发送数组
@@ -1491,9 +1497,14 @@ namespace ClassLibrary_communication
                         // ReadBufferSize is set to the same size.
                         sp.Read(buf, 0, num); // 将串口接收数据移至 buf
                     }
-                    for (int i = 0; i < num; i++) // 将buf内数据添加到buffer中
+                    // The UI thread clears and checks the same list, so each side takes it under
+                    // its lock.
+                    lock (this.buffer)
                     {
-                        this.buffer.Add(buf[i]);
+                        for (int i = 0; i < num; i++) // 将buf内数据添加到buffer中
+                        {
+                            this.buffer.Add(buf[i]);
+                        }
                     }
                 }
                 catch
@@ -1514,48 +1525,51 @@ namespace ClassLibrary_communication
         /// </summary>
         private bool read_com_data()
         {
-            bool flag_temp = true;
+            lock (this.buffer)
+            {
+                bool flag_temp = true;
 
-            // 11 bytes is the smallest possible frame: 10 header and length bytes plus the check
-            // byte, with no data.
-            if (this.buffer.Count < 11)
-            {
-                flag_temp = false;
-                return flag_temp;
-            }
-            if (!(this.buffer[0] == 0xFF && this.buffer[1] == 0x68 && this.buffer[2] == 0xFF && this.buffer[3] == 0xFF)) // 判断帧头
-            {
-                flag_temp = false;
-                return flag_temp;
-            }
+                // 11 bytes is the smallest possible frame: 10 header and length bytes plus the check
+                // byte, with no data.
+                if (this.buffer.Count < 11)
+                {
+                    flag_temp = false;
+                    return flag_temp;
+                }
+                if (!(this.buffer[0] == 0xFF && this.buffer[1] == 0x68 && this.buffer[2] == 0xFF && this.buffer[3] == 0xFF)) // 判断帧头
+                {
+                    flag_temp = false;
+                    return flag_temp;
+                }
 
-            // The length field is 3 bytes, high first. An upload reply of 79007 bytes carries 0x01
-            // 0x34 0x9F, so the whole frame is 79007 + 11 = 79018 bytes, which fits the 80000-byte
-            // buffers.
-            int data_count = this.three_byte_to_int(this.buffer[7], this.buffer[8], this.buffer[9]);
+                // The length field is 3 bytes, high first. An upload reply of 79007 bytes carries 0x01
+                // 0x34 0x9F, so the whole frame is 79007 + 11 = 79018 bytes, which fits the 80000-byte
+                // buffers.
+                int data_count = this.three_byte_to_int(this.buffer[7], this.buffer[8], this.buffer[9]);
 
-            if (this.buffer.Count < data_count + 11)
-            {
-                flag_temp = false;
-                return flag_temp;
-            }
+                if (this.buffer.Count < data_count + 11)
+                {
+                    flag_temp = false;
+                    return flag_temp;
+                }
 
-            // 和校验
-            byte sum_temp = 0;
-            // The check byte is the sum of every byte before it, modulo 256. It must match
-            // cal_check on the sending side.
-            for (int i = 0; i < data_count + 10; i++)
-            {
-                sum_temp = (byte)(sum_temp + this.buffer[i]);
-            }
-            if (sum_temp != this.buffer[data_count + 10]) // 判断和校验
-            {
-                flag_temp = false;
-                return flag_temp;
-            }
-            else
-            {
-                return flag_temp;
+                // 和校验
+                byte sum_temp = 0;
+                // The check byte is the sum of every byte before it, modulo 256. It must match
+                // cal_check on the sending side.
+                for (int i = 0; i < data_count + 10; i++)
+                {
+                    sum_temp = (byte)(sum_temp + this.buffer[i]);
+                }
+                if (sum_temp != this.buffer[data_count + 10]) // 判断和校验
+                {
+                    flag_temp = false;
+                    return flag_temp;
+                }
+                else
+                {
+                    return flag_temp;
+                }
             }
         }
 
