@@ -101,13 +101,13 @@ namespace ClassLibrary_File
                     //写入最近打开文档
                     if (near_open_document.Count < 10)
                     {
-                        near_open_document.Add(file_name.ToString());
+                        near_open_document.Add(file_name);
                         On_renew_near_open_event(new renew_near_open_EventArgs(near_open_document));
                     }
                     else
                     {
                         near_open_document.RemoveAt(0);
-                        near_open_document.Add(file_name.ToString());
+                        near_open_document.Add(file_name);
                         On_renew_near_open_event(new renew_near_open_EventArgs(near_open_document));
                     }
                     return ls_data;
@@ -136,13 +136,13 @@ namespace ClassLibrary_File
                 this.file_name = file_name;
                 if (near_open_document.Count < 10)
                 {
-                    near_open_document.Add(file_name.ToString());
+                    near_open_document.Add(file_name);
                     On_renew_near_open_event(new renew_near_open_EventArgs(near_open_document));
                 }
                 else
                 {
                     near_open_document.RemoveAt(0);
-                    near_open_document.Add(file_name.ToString());
+                    near_open_document.Add(file_name);
                     On_renew_near_open_event(new renew_near_open_EventArgs(near_open_document));
                 }
                 return ls_data;
