@@ -147,7 +147,7 @@ namespace ClassLibrary_common
         {
             // One entry per slot 0..540. Each starts with its own slot number and radius 0, so
             // untouched slots can be recognised later.
-            Class_RegionPoint[] REGION_POINT_Temp = new Class_RegionPoint[541];
+            Class_RegionPoint[] REGION_POINT_Temp = new Class_RegionPoint[Class_REGION.SAMPLE_NUM];
             for (int i = 0; i < REGION_POINT_Temp.Length; i++)
             {
                 REGION_POINT_Temp[i] = new Class_RegionPoint(i,0);
@@ -236,7 +236,7 @@ namespace ClassLibrary_common
             // Uses the same filtering and rounding as cal_add_poiot, but returns only the slots
             // that grew past cr, in ascending slot order, instead of a merged region. An empty
             // list means nothing grew.
-            Class_RegionPoint[] REGION_POINT_Temp = new Class_RegionPoint[541];
+            Class_RegionPoint[] REGION_POINT_Temp = new Class_RegionPoint[Class_REGION.SAMPLE_NUM];
             List<Class_RegionPoint> LRP = new List<Class_RegionPoint>();
             for (int i = 0; i < REGION_POINT_Temp.Length; i++)
             {
@@ -391,7 +391,7 @@ namespace ClassLibrary_common
         {
              List<Class_RegionPoint> lrp = new List<Class_RegionPoint>();
              // Only each entry's DEG is read below, as the angle of that slot in degrees.
-             Class_RegionPoint[] REGION_POINT_Temp = new Class_RegionPoint[541];
+             Class_RegionPoint[] REGION_POINT_Temp = new Class_RegionPoint[Class_REGION.SAMPLE_NUM];
              for (int i = 0; i < REGION_POINT_Temp.Length; i++)
              {
                  REGION_POINT_Temp[i] = new Class_RegionPoint(i, 0);
@@ -557,7 +557,7 @@ namespace ClassLibrary_common
         internal  static List<Class_RegionPoint> useful_line_to_region_point_group_base_edit_point(Class_line line_in)
         {
             List<Class_RegionPoint> lrp = new List<Class_RegionPoint>();
-            Class_RegionPoint[] REGION_POINT_Temp = new Class_RegionPoint[541];
+            Class_RegionPoint[] REGION_POINT_Temp = new Class_RegionPoint[Class_REGION.SAMPLE_NUM];
             for (int i = 0; i < REGION_POINT_Temp.Length; i++)
             {
                 REGION_POINT_Temp[i] = new Class_RegionPoint(i, 0);
@@ -657,7 +657,7 @@ namespace ClassLibrary_common
             // Same geometry as useful_line_to_region_point_group, but it returns raw points with
             // no judge_point filtering and no slot numbers.
             List<Point> lp = new List<Point>();
-            Class_RegionPoint[] REGION_POINT_Temp = new Class_RegionPoint[541];
+            Class_RegionPoint[] REGION_POINT_Temp = new Class_RegionPoint[Class_REGION.SAMPLE_NUM];
             for (int i = 0; i < REGION_POINT_Temp.Length; i++)
             {
                 REGION_POINT_Temp[i] = new Class_RegionPoint(i, 0);

@@ -849,13 +849,12 @@ namespace ClassLibrary_common
                 }
 
             }
-            // Each region holds 541 points per group. The loops use the literal 541, not
-            // Class_REGION.SAMPLE_NUM, so both must agree.
-            CdataIn.bank_protect_region_data = new int[16,541];
+            // Each region holds Class_REGION.SAMPLE_NUM points per group.
+            CdataIn.bank_protect_region_data = new int[16, Class_REGION.SAMPLE_NUM];
             for (int i = 0; i < BankItems.MAX_BANK_NUM; i++)
             {
                 for (int j = 0;
-                j < 541;
+                j < Class_REGION.SAMPLE_NUM;
                 j++)
                 {
                     CdataIn.bank_protect_region_data[i, j] =
@@ -863,11 +862,11 @@ namespace ClassLibrary_common
                 }
             }
             // 特定区域数据是否被编辑
-            CdataIn.bank_protect_region_data_status = new int[16, 541];
+            CdataIn.bank_protect_region_data_status = new int[16, Class_REGION.SAMPLE_NUM];
             for (int i = 0; i < BankItems.MAX_BANK_NUM; i++)
             {
                 for (int j = 0;
-                j < 541;
+                j < Class_REGION.SAMPLE_NUM;
                 j++)
                 {
                     if (BankItems.BankGroup[i].protect_region.REGION_POINT_GROUP[j].EDIT_FLAG)
@@ -900,11 +899,11 @@ namespace ClassLibrary_common
                 }
 
             }
-            CdataIn.bank_warn1_region_data = new int[16, 541];
+            CdataIn.bank_warn1_region_data = new int[16, Class_REGION.SAMPLE_NUM];
             for (int i = 0; i < BankItems.MAX_BANK_NUM; i++)
             {
                 for (int j = 0;
-                j < 541;
+                j < Class_REGION.SAMPLE_NUM;
                 j++)
                 {
                     CdataIn.bank_warn1_region_data[i, j] =
@@ -912,11 +911,11 @@ namespace ClassLibrary_common
                 }
             }
             // 特定区域数据是否被编辑
-            CdataIn.bank_warn1_region_data_status = new int[16, 541];
+            CdataIn.bank_warn1_region_data_status = new int[16, Class_REGION.SAMPLE_NUM];
             for (int i = 0; i < BankItems.MAX_BANK_NUM; i++)
             {
                 for (int j = 0;
-                j < 541;
+                j < Class_REGION.SAMPLE_NUM;
                 j++)
                 {
                     if (BankItems.BankGroup[i].warn1_region.REGION_POINT_GROUP[j].EDIT_FLAG)
@@ -949,11 +948,11 @@ namespace ClassLibrary_common
                 }
 
             }
-            CdataIn.bank_warn2_region_data = new int[16, 541];
+            CdataIn.bank_warn2_region_data = new int[16, Class_REGION.SAMPLE_NUM];
             for (int i = 0; i < BankItems.MAX_BANK_NUM; i++)
             {
                 for (int j = 0;
-                j < 541;
+                j < Class_REGION.SAMPLE_NUM;
                 j++)
                 {
                     CdataIn.bank_warn2_region_data[i, j] =
@@ -961,11 +960,11 @@ namespace ClassLibrary_common
                 }
             }
             // 特定区域数据是否被编辑
-            CdataIn.bank_warn2_region_data_status = new int[16, 541];
+            CdataIn.bank_warn2_region_data_status = new int[16, Class_REGION.SAMPLE_NUM];
             for (int i = 0; i < BankItems.MAX_BANK_NUM; i++)
             {
                 for (int j = 0;
-                j < 541;
+                j < Class_REGION.SAMPLE_NUM;
                 j++)
                 {
                     if (BankItems.BankGroup[i].warn2_region.REGION_POINT_GROUP[j].EDIT_FLAG)
@@ -1325,7 +1324,7 @@ namespace ClassLibrary_common
             }
             for (int i = 0; i < BankItems.MAX_BANK_NUM; i++)
             {
-                for (int j = 0; j < 541; j++)
+                for (int j = 0; j < Class_REGION.SAMPLE_NUM; j++)
                 {
                     BankItems.BankGroup[i].protect_region.REGION_POINT_GROUP[j].R =
                     data.bank_protect_region_data[i, j];
@@ -1335,7 +1334,7 @@ namespace ClassLibrary_common
             // 特定区域数据是否被编辑
             for (int i = 0; i < BankItems.MAX_BANK_NUM; i++)
             {
-                for (int j = 0; j < 541; j++)
+                for (int j = 0; j < Class_REGION.SAMPLE_NUM; j++)
                 {
                     // Only a stored 1 marks a point as edited; every other value clears the flag.
                     if (data.bank_protect_region_data_status[i, j] == 1)
@@ -1372,7 +1371,7 @@ namespace ClassLibrary_common
             }
             for (int i = 0; i < BankItems.MAX_BANK_NUM; i++)
             {
-                for (int j = 0; j < 541; j++)
+                for (int j = 0; j < Class_REGION.SAMPLE_NUM; j++)
                 {
                     BankItems.BankGroup[i].warn1_region.REGION_POINT_GROUP[j].R =
                     data.bank_warn1_region_data[i, j];
@@ -1381,7 +1380,7 @@ namespace ClassLibrary_common
             // 特定区域数据是否被编辑
             for (int i = 0; i < BankItems.MAX_BANK_NUM; i++)
             {
-                for (int j = 0; j < 541; j++)
+                for (int j = 0; j < Class_REGION.SAMPLE_NUM; j++)
                 {
                     if (data.bank_warn1_region_data_status[i, j] == 1)
                     {
@@ -1421,7 +1420,7 @@ namespace ClassLibrary_common
                 }
                 for (int i = 0; i < BankItems.MAX_BANK_NUM; i++)
                 {
-                    for (int j = 0; j < 541; j++)
+                    for (int j = 0; j < Class_REGION.SAMPLE_NUM; j++)
                     {
                         BankItems.BankGroup[i].warn2_region.REGION_POINT_GROUP[j].R =
                         data.bank_warn2_region_data[i, j];
@@ -1430,7 +1429,7 @@ namespace ClassLibrary_common
                 // 特定区域数据是否被编辑
                 for (int i = 0; i < BankItems.MAX_BANK_NUM; i++)
                 {
-                    for (int j = 0; j < 541; j++)
+                    for (int j = 0; j < Class_REGION.SAMPLE_NUM; j++)
                     {
                         // Only a stored 1 marks a point as edited; every other value clears the
                         // flag.

@@ -68,7 +68,7 @@ namespace ClassLibrary_common
             List<Class_RegionPoint> region_point_group = new List<Class_RegionPoint>();//大小根据图形的大小决定
 
             ///************步骤一:先将圆形的非暗区全部归于内暗区部分，初始定义最大内外暗区**************///
-            Class_RegionPoint[] dis = new Class_RegionPoint[541];
+            Class_RegionPoint[] dis = new Class_RegionPoint[Class_REGION.SAMPLE_NUM];
             for (int i = 0; i < dis.Length; i++)
             {
                 dis[i] = new Class_RegionPoint(i, 0);
@@ -211,7 +211,7 @@ namespace ClassLibrary_common
                     }
                 }
                 // Indices above 270 keep only X > 0, the other half of the slope line.
-                for (int deg = 271; deg < 541; deg++)
+                for (int deg = 271; deg < Class_REGION.SAMPLE_NUM; deg++)
                 {
                     double k = Math.Tan(dis[deg].DEG * Math.PI / 180.0);
                     double delta = (2.0 * x + 2.0 * k * y) * (2.0 * x + 2.0 * k * y) - 4.0 * (1 + k * k) * (x * x + y * y - r * r);
@@ -294,7 +294,7 @@ namespace ClassLibrary_common
             List<Class_RegionPoint> region_point_group = new List<Class_RegionPoint>();//大小根据图形的大小决定
 
             ///************步骤一:先将圆形的非暗区全部归于内暗区部分，初始定义最大内外暗区**************///
-            Class_RegionPoint[] dis = new Class_RegionPoint[541];
+            Class_RegionPoint[] dis = new Class_RegionPoint[Class_REGION.SAMPLE_NUM];
             for (int i = 0; i < dis.Length; i++)
             {
                 dis[i] = new Class_RegionPoint(i, 0);
@@ -420,7 +420,7 @@ namespace ClassLibrary_common
                     }
                 }
                 // Above index 270 only crossings with X > 0 are kept.
-                for (int deg = 271; deg < 541; deg++)
+                for (int deg = 271; deg < Class_REGION.SAMPLE_NUM; deg++)
                 {
                     double k = Math.Tan(dis[deg].DEG * Math.PI / 180.0);
                     double delta = (2.0 * x + 2.0 * k * y) * (2.0 * x + 2.0 * k * y) - 4.0 * (1 + k * k) * (x * x + y * y - r * r);
@@ -497,7 +497,7 @@ namespace ClassLibrary_common
             List<Class_RegionPoint> region_point_group = new List<Class_RegionPoint>();//大小根据图形的大小决定
 
             ///************步骤一:先将圆形的非暗区全部归于内暗区部分，初始定义最大内外暗区**************///
-            Class_RegionPoint[] dis = new Class_RegionPoint[541];
+            Class_RegionPoint[] dis = new Class_RegionPoint[Class_REGION.SAMPLE_NUM];
             for (int i = 0; i < dis.Length; i++)
             {
                 dis[i] = new Class_RegionPoint(i, 0);
@@ -610,7 +610,7 @@ namespace ClassLibrary_common
                 }
                 // Crossings at exactly X = 0 are skipped on both halves, so only the x = 0 step
                 // can add them.
-                for (int deg = 271; deg < 541; deg++)
+                for (int deg = 271; deg < Class_REGION.SAMPLE_NUM; deg++)
                 {
                     double k = Math.Tan(dis[deg].DEG * Math.PI / 180.0);
                     double delta = (2.0 * x + 2.0 * k * y) * (2.0 * x + 2.0 * k * y) - 4.0 * (1 + k * k) * (x * x + y * y - r * r);
@@ -686,7 +686,7 @@ namespace ClassLibrary_common
             else
             {
                 // Built only to read DEG for each index; the R values play no part here.
-                Class_RegionPoint[] dis = new Class_RegionPoint[541];
+                Class_RegionPoint[] dis = new Class_RegionPoint[Class_REGION.SAMPLE_NUM];
                 for (int i = 0; i < dis.Length; i++)
                 {
                     dis[i] = new Class_RegionPoint(i, 0);
@@ -751,7 +751,7 @@ namespace ClassLibrary_common
                     point_y1 = Convert.ToInt32(y1);
                     this.point_group.Add(new Point(0, point_y1));
                 }
-                for (int deg = 271; deg < 541; deg++)
+                for (int deg = 271; deg < Class_REGION.SAMPLE_NUM; deg++)
                 {
                     double k = Math.Tan(dis[deg].DEG * Math.PI / 180.0);
                     double delta = (2.0 * x + 2.0 * k * y) * (2.0 * x + 2.0 * k * y) - 4.0 * (1 + k * k) * (x * x + y * y - r * r);

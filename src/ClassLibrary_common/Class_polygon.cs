@@ -84,7 +84,7 @@ namespace ClassLibrary_common
         public Class_RegionPoint[] region_point_add()
         {
             ///************步骤一:先将圆形的非暗区全部归于内暗区部分，初始定义最大内外暗区**************///
-            Class_RegionPoint[] dis = new Class_RegionPoint[541];
+            Class_RegionPoint[] dis = new Class_RegionPoint[Class_REGION.SAMPLE_NUM];
             // One slot per angle index 0 to 540, each starting at R = 0, which here means no
             // boundary at that angle.
             for (int i = 0; i < dis.Length; i++)
@@ -120,7 +120,7 @@ namespace ClassLibrary_common
         public Class_RegionPoint[] region_point_delete()
         {
             ///************步骤一:先将圆形的非暗区全部归于内暗区部分，初始定义最大内外暗区**************///
-            Class_RegionPoint[] dis = new Class_RegionPoint[541];
+            Class_RegionPoint[] dis = new Class_RegionPoint[Class_REGION.SAMPLE_NUM];
             // Same 541 slots starting at R = 0 as region_point_add.
             for (int i = 0; i < dis.Length; i++)
             {

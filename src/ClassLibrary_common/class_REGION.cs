@@ -45,7 +45,7 @@ namespace ClassLibrary_common
             // The zone always holds exactly 541 angle slots, and each point knows its own index N.
             // Every edit addresses points by N, so this length must match the arrays built in the
             // edit methods and the range of cal_bank_num.
-            region_point_group = new Class_RegionPoint[541];
+            region_point_group = new Class_RegionPoint[SAMPLE_NUM];
             int a = 0;
             while (a < region_point_group.Length)
             {
@@ -515,7 +515,7 @@ namespace ClassLibrary_common
         {
             List<Point> line_point_group_temp = new List<Point>();////趋近点组
             Class_RegionPoint region_point_temp = new Class_RegionPoint(0,0);
-            Class_RegionPoint[] region_point_group_temp = new Class_RegionPoint[541];
+            Class_RegionPoint[] region_point_group_temp = new Class_RegionPoint[SAMPLE_NUM];
             int n = 0;
             while (n < region_point_group_temp.Length)
             {
@@ -557,7 +557,7 @@ namespace ClassLibrary_common
         {
             List<Point> line_point_group_temp = new List<Point>();////趋近点组
             Class_RegionPoint region_point_temp = new Class_RegionPoint(0,0);
-            Class_RegionPoint[] region_point_group_temp = new Class_RegionPoint[541];
+            Class_RegionPoint[] region_point_group_temp = new Class_RegionPoint[SAMPLE_NUM];
             int n = 0;
             while (n < region_point_group_temp.Length)
             {
@@ -607,7 +607,7 @@ namespace ClassLibrary_common
                 region_point_group_temp_1[n] =new Class_RegionPoint(n,0);
                 n = n + 1;
             }
-            Class_RegionPoint[] region_point_group_temp_2 = new Class_RegionPoint[541];
+            Class_RegionPoint[] region_point_group_temp_2 = new Class_RegionPoint[SAMPLE_NUM];
             n = 0;
             while (n < region_point_group_temp_2.Length)
             {
@@ -680,7 +680,7 @@ namespace ClassLibrary_common
                 region_point_group_temp_1[n] =new Class_RegionPoint(n,0);
                 n = n + 1;
             }
-            Class_RegionPoint[] region_point_group_temp_2 = new Class_RegionPoint[541];
+            Class_RegionPoint[] region_point_group_temp_2 = new Class_RegionPoint[SAMPLE_NUM];
             n = 0;
             while (n < region_point_group_temp_2.Length)
             {
@@ -988,7 +988,7 @@ namespace ClassLibrary_common
         {
             Class_RegionPoint region_point_temp = new Class_RegionPoint(0,0);
             List<Class_RegionPoint> useful_region_point_group_temp = new List<Class_RegionPoint>();////添加后的有效视膜点数据组
-            Class_RegionPoint[] region_point_group_temp = new Class_RegionPoint[541];
+            Class_RegionPoint[] region_point_group_temp = new Class_RegionPoint[SAMPLE_NUM];
             int n = 0;
             while (n < region_point_group_temp.Length)
             {
@@ -1045,7 +1045,7 @@ namespace ClassLibrary_common
         {
             Class_RegionPoint region_point_temp = new Class_RegionPoint(0,0);
             List<Class_RegionPoint> useful_region_point_group_temp = new List<Class_RegionPoint>();////添加后的有效视膜点数据组
-            Class_RegionPoint[] region_point_group_temp = new Class_RegionPoint[541];
+            Class_RegionPoint[] region_point_group_temp = new Class_RegionPoint[SAMPLE_NUM];
             int n = 0;
             while (n < region_point_group_temp.Length)
             {
