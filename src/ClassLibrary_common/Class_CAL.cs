@@ -105,12 +105,12 @@ namespace ClassLibrary_common
         /// <returns></returns>
         internal static Class_RegionPoint point_to_RegionPoint(int x_in, int y_in)
         {
-            Class_RegionPoint Return = new Class_RegionPoint(0, 0);
-            Return.N = cal_bank_num(x_in, y_in);
+            Class_RegionPoint region_point = new Class_RegionPoint(0, 0);
+            region_point.N = cal_bank_num(x_in, y_in);
             // x*x + y*y is int arithmetic and fits only while the sum stays below 2^31, which
             // holds for |x| and |y| up to 32767. Convert.ToInt32 rounds halves to even.
-            Return.R = Convert.ToInt32(Math.Sqrt((x_in) * (x_in) + (y_in) * (y_in)));
-            return Return;
+            region_point.R = Convert.ToInt32(Math.Sqrt((x_in) * (x_in) + (y_in) * (y_in)));
+            return region_point;
         }
 
         #region 判断点是否有效

@@ -610,19 +610,19 @@ namespace ClassLibrary_common
         // 导出数据接口文件对象
         public Class_data_interface ToDataInterface()
         {
-            Class_data_interface CdataIn =
+            Class_data_interface data =
                 new Class_data_interface();
 
-            CdataIn.version_year = VERSION_YEAR;
-            CdataIn.version_main = VERSION_MAIN;
-            CdataIn.version_minor = VERSION_MINOR;
-            CdataIn.version_edit = VERSION_EDIT;
+            data.version_year = VERSION_YEAR;
+            data.version_main = VERSION_MAIN;
+            data.version_minor = VERSION_MINOR;
+            data.version_edit = VERSION_EDIT;
 
 
 
-            CdataIn.document_name = project_name;
-            CdataIn.user_name = get_USERNAME();
-            CdataIn.note = get_NOTE();
+            data.document_name = project_name;
+            data.user_name = get_USERNAME();
+            data.note = get_NOTE();
 
 
 
@@ -631,16 +631,16 @@ namespace ClassLibrary_common
             switch (LASERSCAN_TYPE)
             {
                 case (laserscan_type.LS1B):
-                    CdataIn.type = 1;
+                    data.type = 1;
                     break;
                 case (laserscan_type.LS4B):
-                    CdataIn.type = 4;
+                    data.type = 4;
                     break;
                 case (laserscan_type.LS8B):
-                    CdataIn.type = 8;
+                    data.type = 8;
                     break;
                 case (laserscan_type.LS16B):
-                    CdataIn.type = 16;
+                    data.type = 16;
                     break;
                 default:
                     break;
@@ -654,19 +654,19 @@ namespace ClassLibrary_common
             switch (SAFE_MIN_CHECK_OBJECT.DIAMETER)
             {
                 case (30):
-                    CdataIn.protect_check_object = 0;
+                    data.protect_check_object = 0;
                     break;
                 case (40):
-                    CdataIn.protect_check_object = 1;
+                    data.protect_check_object = 1;
                     break;
                 case (50):
-                    CdataIn.protect_check_object = 2;
+                    data.protect_check_object = 2;
                     break;
                 case (70):
-                    CdataIn.protect_check_object = 3;
+                    data.protect_check_object = 3;
                     break;
                 case (150):
-                    CdataIn.protect_check_object = 4;
+                    data.protect_check_object = 4;
                     break;
                 default:
                     break;
@@ -679,45 +679,45 @@ namespace ClassLibrary_common
             switch (WARN_MIN_CHECK_OBJECT.DIAMETER)
             {
                 case (30):
-                    CdataIn.warn_check_object = 0;
+                    data.warn_check_object = 0;
                     break;
                 case (40):
-                    CdataIn.warn_check_object = 1;
+                    data.warn_check_object = 1;
                     break;
                 case (50):
-                    CdataIn.warn_check_object = 2;
+                    data.warn_check_object = 2;
                     break;
                 case (70):
-                    CdataIn.warn_check_object = 3;
+                    data.warn_check_object = 3;
                     break;
                 case (150):
-                    CdataIn.warn_check_object = 4;
+                    data.warn_check_object = 4;
                     break;
                 default:
                     break;
             }
 
 
-            CdataIn.aux1 = AUX1;
-            CdataIn.aux2 = AUX2;
-            CdataIn.aux3 = AUX3;
+            data.aux1 = AUX1;
+            data.aux2 = AUX2;
+            data.aux3 = AUX3;
 
 
 
             if (DISPLAY_LIGHT)
             {
-                CdataIn.display_light = 1;
+                data.display_light = 1;
             }
             else
             {
-                CdataIn.display_light = 0;
+                data.display_light = 0;
             }
 
 
 
             // The code is written rather than the time in ms, and the loader looks the time up
             // again from All_Scan_Time.
-            CdataIn.scan_time = scan_time_code;
+            data.scan_time = scan_time_code;
 
 
             // The numbers match set_reset_mode and the loader: 0 auto_auto, 1 manul_auto, 2
@@ -725,13 +725,13 @@ namespace ClassLibrary_common
             switch (RESET_MODE)
             {
                 case (reset_mode_type.auto_auto):
-                    CdataIn.reset_mode = 0;
+                    data.reset_mode = 0;
                     break;
                 case (reset_mode_type.manul_auto):
-                    CdataIn.reset_mode = 1;
+                    data.reset_mode = 1;
                     break;
                 case (reset_mode_type.manul_manul):
-                    CdataIn.reset_mode = 2;
+                    data.reset_mode = 2;
                     break;
                 default:
                     break;
@@ -739,89 +739,89 @@ namespace ClassLibrary_common
 
             if (RESET_DELAY_FLAG)
             {
-                CdataIn.reset_delay_flag = 1;
+                data.reset_delay_flag = 1;
             }
             else
             {
-                CdataIn.reset_delay_flag = 0;
+                data.reset_delay_flag = 0;
             }
 
-            CdataIn.reset_time = RESET_TIME;
+            data.reset_time = RESET_TIME;
 
             if (EDM_FLAG)
             {
-                CdataIn.edm_flag = 1;
+                data.edm_flag = 1;
             }
             else
             {
-                CdataIn.edm_flag = 0;
+                data.edm_flag = 0;
             }
 
             if (BankItems.SEND_LIGHT_FLAG)
             {
-                CdataIn.send_light_flag = 1;
+                data.send_light_flag = 1;
             }
             else
             {
-                CdataIn.send_light_flag = 0;
+                data.send_light_flag = 0;
             }
-            CdataIn.stop_send_light_num =
+            data.stop_send_light_num =
             BankItems.STOP_SEND_LIGHT_NUM;
 
 
-            CdataIn.max_bank_num = BankItems.MAX_BANK_NUM;
-            CdataIn.use_bank_num = BankItems.USE_BANK_NUM;
+            data.max_bank_num = BankItems.MAX_BANK_NUM;
+            data.use_bank_num = BankItems.USE_BANK_NUM;
 
-            CdataIn.bank_switch_time = BankItems.BANK_SWITCH_TIME_CODE;
+            data.bank_switch_time = BankItems.BANK_SWITCH_TIME_CODE;
 
             // Bank arrays are always sized for 16 groups whatever the model. Only the first
             // MAX_BANK_NUM entries are filled; the other notes stay "" as the fresh record has
             // them, and the other arrays keep their defaults.
             for (int i = 0; i < BankItems.MAX_BANK_NUM; i++)
             {
-                CdataIn.bank_note[i] = BankItems.BankGroup[i].NOTE;
+                data.bank_note[i] = BankItems.BankGroup[i].NOTE;
             }
 
             
-            CdataIn.bank_switch_enable_1 = new bool[16];
+            data.bank_switch_enable_1 = new bool[16];
             for (int i = 0; i < BankItems.MAX_BANK_NUM; i++)
             {
-                CdataIn.bank_switch_enable_1[i] =
+                data.bank_switch_enable_1[i] =
                 BankItems.BankGroup[i].SWITCH_ENABLE_1;
             }
 
-            CdataIn.bank_switch_num_1 = new int[16];
+            data.bank_switch_num_1 = new int[16];
             for (int i = 0; i < BankItems.MAX_BANK_NUM; i++)
             {
-                CdataIn.bank_switch_num_1[i] =
+                data.bank_switch_num_1[i] =
                 BankItems.BankGroup[i].SWITCH_NUM_1;
             }
 
-            CdataIn.bank_switch_enable_2 = new bool[16];
+            data.bank_switch_enable_2 = new bool[16];
             for (int i = 0; i < BankItems.MAX_BANK_NUM; i++)
             {
-                CdataIn.bank_switch_enable_2[i] =
+                data.bank_switch_enable_2[i] =
                 BankItems.BankGroup[i].SWITCH_ENABLE_2;
             }
 
-            CdataIn.bank_switch_num_2 = new int[16];
+            data.bank_switch_num_2 = new int[16];
             for (int i = 0; i < BankItems.MAX_BANK_NUM; i++)
             {
-                CdataIn.bank_switch_num_2[i] =
+                data.bank_switch_num_2[i] =
                 BankItems.BankGroup[i].SWITCH_NUM_2;
             }
 
-            CdataIn.bank_switch_enable_3 = new bool[16];
+            data.bank_switch_enable_3 = new bool[16];
             for (int i = 0; i < BankItems.MAX_BANK_NUM; i++)
             {
-                CdataIn.bank_switch_enable_3[i] =
+                data.bank_switch_enable_3[i] =
                 BankItems.BankGroup[i].SWITCH_ENABLE_3;
             }
 
-            CdataIn.bank_switch_num_3 = new int[16];
+            data.bank_switch_num_3 = new int[16];
             for (int i = 0; i < BankItems.MAX_BANK_NUM; i++)
             {
-                CdataIn.bank_switch_num_3[i] =
+                data.bank_switch_num_3[i] =
                 BankItems.BankGroup[i].SWITCH_NUM_3;
             }
 
@@ -830,19 +830,19 @@ namespace ClassLibrary_common
 
             // Status numbers 0, 1 and 2 stand for region_null, normal and error, the same mapping
             // the loader reads back.
-            CdataIn.bank_protect_region_status = new int[16];
+            data.bank_protect_region_status = new int[16];
             for (int i = 0; i < BankItems.MAX_BANK_NUM; i++)
             {
                 switch (BankItems.BankGroup[i].protect_region.STATUS)
                 {
                     case region_status.region_null:
-                        CdataIn.bank_protect_region_status[i] = 0;
+                        data.bank_protect_region_status[i] = 0;
                         break;
                     case region_status.normal:
-                        CdataIn.bank_protect_region_status[i] = 1;
+                        data.bank_protect_region_status[i] = 1;
                         break;
                     case region_status.error:
-                        CdataIn.bank_protect_region_status[i] = 2;
+                        data.bank_protect_region_status[i] = 2;
                         break;
                     default:
                         break;
@@ -850,19 +850,19 @@ namespace ClassLibrary_common
 
             }
             // Each region holds Class_REGION.SAMPLE_NUM points per group.
-            CdataIn.bank_protect_region_data = new int[16, Class_REGION.SAMPLE_NUM];
+            data.bank_protect_region_data = new int[16, Class_REGION.SAMPLE_NUM];
             for (int i = 0; i < BankItems.MAX_BANK_NUM; i++)
             {
                 for (int j = 0;
                 j < Class_REGION.SAMPLE_NUM;
                 j++)
                 {
-                    CdataIn.bank_protect_region_data[i, j] =
+                    data.bank_protect_region_data[i, j] =
                     BankItems.BankGroup[i].protect_region.REGION_POINT_GROUP[j].R;
                 }
             }
             // 特定区域数据是否被编辑
-            CdataIn.bank_protect_region_data_status = new int[16, Class_REGION.SAMPLE_NUM];
+            data.bank_protect_region_data_status = new int[16, Class_REGION.SAMPLE_NUM];
             for (int i = 0; i < BankItems.MAX_BANK_NUM; i++)
             {
                 for (int j = 0;
@@ -871,47 +871,47 @@ namespace ClassLibrary_common
                 {
                     if (BankItems.BankGroup[i].protect_region.REGION_POINT_GROUP[j].EDIT_FLAG)
                     {
-                        CdataIn.bank_protect_region_data_status[i, j] = 1;
+                        data.bank_protect_region_data_status[i, j] = 1;
                     }
                     else
                     {
-                        CdataIn.bank_protect_region_data_status[i, j] = 0;
+                        data.bank_protect_region_data_status[i, j] = 0;
                     }
                 }
             }
 
-            CdataIn.bank_warn1_region_status = new int[16];
+            data.bank_warn1_region_status = new int[16];
             for (int i = 0; i < BankItems.MAX_BANK_NUM; i++)
             {
                 switch (BankItems.BankGroup[i].warn1_region.STATUS)
                 {
                     case region_status.region_null:
-                        CdataIn.bank_warn1_region_status[i] = 0;
+                        data.bank_warn1_region_status[i] = 0;
                         break;
                     case region_status.normal:
-                        CdataIn.bank_warn1_region_status[i] = 1;
+                        data.bank_warn1_region_status[i] = 1;
                         break;
                     case region_status.error:
-                        CdataIn.bank_warn1_region_status[i] = 2;
+                        data.bank_warn1_region_status[i] = 2;
                         break;
                     default:
                         break;
                 }
 
             }
-            CdataIn.bank_warn1_region_data = new int[16, Class_REGION.SAMPLE_NUM];
+            data.bank_warn1_region_data = new int[16, Class_REGION.SAMPLE_NUM];
             for (int i = 0; i < BankItems.MAX_BANK_NUM; i++)
             {
                 for (int j = 0;
                 j < Class_REGION.SAMPLE_NUM;
                 j++)
                 {
-                    CdataIn.bank_warn1_region_data[i, j] =
+                    data.bank_warn1_region_data[i, j] =
                     BankItems.BankGroup[i].warn1_region.REGION_POINT_GROUP[j].R;
                 }
             }
             // 特定区域数据是否被编辑
-            CdataIn.bank_warn1_region_data_status = new int[16, Class_REGION.SAMPLE_NUM];
+            data.bank_warn1_region_data_status = new int[16, Class_REGION.SAMPLE_NUM];
             for (int i = 0; i < BankItems.MAX_BANK_NUM; i++)
             {
                 for (int j = 0;
@@ -920,47 +920,47 @@ namespace ClassLibrary_common
                 {
                     if (BankItems.BankGroup[i].warn1_region.REGION_POINT_GROUP[j].EDIT_FLAG)
                     {
-                        CdataIn.bank_warn1_region_data_status[i, j] = 1;
+                        data.bank_warn1_region_data_status[i, j] = 1;
                     }
                     else
                     {
-                        CdataIn.bank_warn1_region_data_status[i, j] = 0;
+                        data.bank_warn1_region_data_status[i, j] = 0;
                     }
                 }
             }
 
-            CdataIn.bank_warn2_region_status = new int[16];
+            data.bank_warn2_region_status = new int[16];
             for (int i = 0; i < BankItems.MAX_BANK_NUM; i++)
             {
                 switch (BankItems.BankGroup[i].warn2_region.STATUS)
                 {
                     case region_status.region_null:
-                        CdataIn.bank_warn2_region_status[i] = 0;
+                        data.bank_warn2_region_status[i] = 0;
                         break;
                     case region_status.normal:
-                        CdataIn.bank_warn2_region_status[i] = 1;
+                        data.bank_warn2_region_status[i] = 1;
                         break;
                     case region_status.error:
-                        CdataIn.bank_warn2_region_status[i] = 2;
+                        data.bank_warn2_region_status[i] = 2;
                         break;
                     default:
                         break;
                 }
 
             }
-            CdataIn.bank_warn2_region_data = new int[16, Class_REGION.SAMPLE_NUM];
+            data.bank_warn2_region_data = new int[16, Class_REGION.SAMPLE_NUM];
             for (int i = 0; i < BankItems.MAX_BANK_NUM; i++)
             {
                 for (int j = 0;
                 j < Class_REGION.SAMPLE_NUM;
                 j++)
                 {
-                    CdataIn.bank_warn2_region_data[i, j] =
+                    data.bank_warn2_region_data[i, j] =
                     BankItems.BankGroup[i].warn2_region.REGION_POINT_GROUP[j].R;
                 }
             }
             // 特定区域数据是否被编辑
-            CdataIn.bank_warn2_region_data_status = new int[16, Class_REGION.SAMPLE_NUM];
+            data.bank_warn2_region_data_status = new int[16, Class_REGION.SAMPLE_NUM];
             for (int i = 0; i < BankItems.MAX_BANK_NUM; i++)
             {
                 for (int j = 0;
@@ -969,15 +969,15 @@ namespace ClassLibrary_common
                 {
                     if (BankItems.BankGroup[i].warn2_region.REGION_POINT_GROUP[j].EDIT_FLAG)
                     {
-                        CdataIn.bank_warn2_region_data_status[i, j] = 1;
+                        data.bank_warn2_region_data_status[i, j] = 1;
                     }
                     else
                     {
-                        CdataIn.bank_warn2_region_data_status[i, j] = 0;
+                        data.bank_warn2_region_data_status[i, j] = 0;
                     }
                 }
             }
-            return (CdataIn);
+            return (data);
         }
         #endregion
         #region 构造方法

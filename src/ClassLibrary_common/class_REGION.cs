@@ -40,7 +40,7 @@ namespace ClassLibrary_common
         /// </summary>
         private region_status status;
         // **********构造函数**********
-        public Class_REGION(int num, region_type rt)
+        public Class_REGION(int bank_num_in, region_type rt)
         {
             // The zone always holds exactly 541 angle slots, and each point knows its own index N.
             // Every edit addresses points by N, so this length must match the arrays built in the
@@ -59,7 +59,7 @@ namespace ClassLibrary_common
             status = region_status.region_null;
 
             type = rt;
-            bank_num = num;
+            bank_num = bank_num_in;
         }
         //  **********属性**********
         public int BANK_NUM
