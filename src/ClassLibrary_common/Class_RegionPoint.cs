@@ -61,11 +61,11 @@ namespace ClassLibrary_common
             // above 450 continue from 360 downward, e.g. n=600 gives 285 degrees.
             if (this.n <= 450)
             {
-                this.deg = 225 - ((double)0.5 * (double)this.n);
+                this.deg = 225 - (0.5 * this.n);
             }
             else
             {
-                this.deg = 360 - ((double)0.5 * (double)(this.n - 450));
+                this.deg = 360 - (0.5 * (this.n - 450));
             }
 
             // X and Y are truncated toward zero, not rounded, so r=10 at 225 degrees gives
@@ -85,11 +85,11 @@ namespace ClassLibrary_common
                 this.n = value;
                 if (this.n <= 450)
                 {
-                    this.deg = 225 - ((double)0.5 * (double)this.n);
+                    this.deg = 225 - (0.5 * this.n);
                 }
                 else
                 {
-                    this.deg = 360 - ((double)0.5 * (double)(this.n - 450));
+                    this.deg = 360 - (0.5 * (this.n - 450));
                 }
             }
         }
