@@ -772,8 +772,7 @@ namespace ClassLibrary_common
             double B_1 = Convert.ToDouble(p2.Y);
             // Computed in double, so large coordinates do not overflow, and the result is rounded
             // with halves to even. (0,0) to (3,4) gives 5.
-            double temp=Math.Sqrt((A - A_1) * (A - A_1) + (B - B_1) * (B - B_1));
-            return Convert.ToInt32(temp);
+            return Convert.ToInt32(Math.Sqrt((A - A_1) * (A - A_1) + (B - B_1) * (B - B_1)));
         }
         #endregion
 
@@ -796,8 +795,7 @@ namespace ClassLibrary_common
             // 65535.
             byte_Data[0] = b[1];
             byte_Data[1] = b[0];
-            int int_Data = System.BitConverter.ToInt32(byte_Data, 0);
-            return int_Data;
+            return System.BitConverter.ToInt32(byte_Data, 0);
         }
         public static int byte_to_int(byte byte_high, byte byte_low)
         {
@@ -805,21 +803,17 @@ namespace ClassLibrary_common
             // Same order as the array overload: (0x12, 0x34) yields 0x1234.
             byte_Data[0] = byte_low;
             byte_Data[1] = byte_high;
-            int int_Data = System.BitConverter.ToInt32(byte_Data, 0);
-            return int_Data;
+            return System.BitConverter.ToInt32(byte_Data, 0);
         }
         public static byte[] string_to_byte(string s)
         {
             // Encodes as UTF-32 little-endian, four bytes per character with no byte order mark,
             // so "ab" gives 8 bytes. byte_to_string must be given bytes in the same encoding.
-            byte[] bytes = System.Text.Encoding.UTF32.GetBytes(s);
-            byte[] b = bytes;
-            return b;
+            return System.Text.Encoding.UTF32.GetBytes(s);
         }
         public static string byte_to_string(byte[] b)
         {
-            string s = System.Text.Encoding.UTF32.GetString(b);
-            return s;
+            return System.Text.Encoding.UTF32.GetString(b);
         }
         #endregion
     }
