@@ -282,7 +282,7 @@ namespace ClassLibrary_common
                     else
                     {
                         // Edit flags are set on both ends of a boundary where a change starts or
-                        // stops. The old values are compared here before the copy at 270
+                        // stops. The old values are compared here before the copy below
                         // overwrites them.
                         if ((region_point_group[k].R != bd[k].R) && (region_point_group[k - 1].R == bd[k - 1].R))
                         {
@@ -1109,8 +1109,8 @@ namespace ClassLibrary_common
                         {
                             region_point_group[bank_data_group_in[a].N].EDIT_FLAG = true;
                             // The new R is compared against the old radius here, because R is only
-                            // written at 1162. Neighbours are marked only when this index really
-                            // changes value. Moving the write above this loop would make every
+                            // written after this loop. Neighbours are marked only when this index
+                            // really changes value. Moving the write above this loop would make every
                             // comparison equal.
                             if (bank_data_group_in[a].R != region_point_group[bank_data_group_in[a].N].R)
                             {
