@@ -27,8 +27,6 @@ namespace ClassLibrary_GUI
         private NumericUpDown numericUpDown_switch_order_3;
         private TextBox textBox_bank_note;
 
-        private EventHandler<EventArgs_Bank_Order> er = null;
-        
         private Class_parameter ls_parameter;
 
         private int use_bank_num;
@@ -186,43 +184,13 @@ namespace ClassLibrary_GUI
 
         #region public_event
 
-        /// <summary>
-        /// Handlers are added and removed with a compare-and-swap loop. Delegates are immutable, so
-        /// the loop retries until er still holds the delegate it read, and no concurrent add or
-        /// remove is lost.
-        /// </summary>
-        public event EventHandler<EventArgs_Bank_Order> Change_Bank_Order
-        {
-            add
-            {
-                EventHandler<EventArgs_Bank_Order> handler = er;
-                EventHandler<EventArgs_Bank_Order> handler_assumed;
-                do
-                {
-                    handler_assumed = handler;
-                    handler = System.Threading.Interlocked.CompareExchange(ref er, handler_assumed + value, handler_assumed);
-                }
-                while (handler != handler_assumed);
-            }
-
-            remove
-            {
-                EventHandler<EventArgs_Bank_Order> handler = er;
-                EventHandler<EventArgs_Bank_Order> handler_assumed;
-                do
-                {
-                    handler_assumed = handler;
-                    handler = System.Threading.Interlocked.CompareExchange(ref er, handler_assumed - value, handler_assumed);
-                }
-                while (handler != handler_assumed);
-            }
-        }
+        public event EventHandler<EventArgs_Bank_Order> Change_Bank_Order;
 
         private void On_Change_Bank_Order(EventArgs_Bank_Order e)
         {
-            // Reads er into a local first so a handler removed on another thread between the null
-            // check and the call cannot cause a null dereference.
-            EventHandler<EventArgs_Bank_Order> handler = er;
+            // Reads the event into a local first so a handler removed on another thread between
+            // the null check and the call cannot cause a null dereference.
+            EventHandler<EventArgs_Bank_Order> handler = Change_Bank_Order;
             if (handler != null)
             {
                 handler(this, e);

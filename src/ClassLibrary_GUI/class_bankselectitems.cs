@@ -60,84 +60,27 @@ namespace ClassLibrary_GUI
             }
         }
 
-        private EventHandler<ChangeSelectRegion_EventArgs> ep;
-        public event EventHandler<ChangeSelectRegion_EventArgs> ChangeSelectRegion
-        {
-            add
-            {
-                // Lock-free subscription: a new delegate list is built from the snapshot and
-                // stored only if no other thread changed the field in between; otherwise it
-                // retries with the fresh value.
-                EventHandler<ChangeSelectRegion_EventArgs> p = ep;
-                EventHandler<ChangeSelectRegion_EventArgs> p2;
-                do
-                {
-                    p2 = p;
-                    EventHandler<ChangeSelectRegion_EventArgs> p3 = (EventHandler<ChangeSelectRegion_EventArgs>)Delegate.Combine(p2, value);
-                    p = Interlocked.CompareExchange<EventHandler<ChangeSelectRegion_EventArgs>>(ref ep, p3, p2);
-                }
-                while (p != p2);
-            }
-            remove
-            {
-                EventHandler<ChangeSelectRegion_EventArgs> p = ep;
-                EventHandler<ChangeSelectRegion_EventArgs> p2;
-                do
-                {
-                    p2 = p;
-                    EventHandler<ChangeSelectRegion_EventArgs> p3 = (EventHandler<ChangeSelectRegion_EventArgs>)Delegate.Remove(p2, value);
-                    p = Interlocked.CompareExchange<EventHandler<ChangeSelectRegion_EventArgs>>(ref ep, p3, p2);
-                }
-                while (p != p2);
-            }
-        }
+        public event EventHandler<ChangeSelectRegion_EventArgs> ChangeSelectRegion;
 
         public void OnChangeSelectRegion(ChangeSelectRegion_EventArgs e)
         {
-            // The handler field is read into a local once, so a concurrent unsubscribe between the
-            // null check and the call cannot cause a null invocation.
-            EventHandler<ChangeSelectRegion_EventArgs> select = ep;
-            if (select != null)
+            // The event is read into a local once, so a concurrent unsubscribe between the null
+            // check and the call cannot cause a null invocation.
+            EventHandler<ChangeSelectRegion_EventArgs> handler = ChangeSelectRegion;
+            if (handler != null)
             {
-                select(this, e);
+                handler(this, e);
             }
         }
 
-        private EventHandler<ChangeDisplay_EventArgs> eq;
-        public event EventHandler<ChangeDisplay_EventArgs> ChangeDisplay
-        {
-            add
-            {
-                EventHandler<ChangeDisplay_EventArgs> p = eq;
-                EventHandler<ChangeDisplay_EventArgs> p2;
-                do
-                {
-                    p2 = p;
-                    EventHandler<ChangeDisplay_EventArgs> p3 = (EventHandler<ChangeDisplay_EventArgs>)Delegate.Combine(p2, value);
-                    p = Interlocked.CompareExchange<EventHandler<ChangeDisplay_EventArgs>>(ref eq, p3, p2);
-                }
-                while (p != p2);
-            }
-            remove
-            {
-                EventHandler<ChangeDisplay_EventArgs> p = eq;
-                EventHandler<ChangeDisplay_EventArgs> p2;
-                do
-                {
-                    p2 = p;
-                    EventHandler<ChangeDisplay_EventArgs> p3 = (EventHandler<ChangeDisplay_EventArgs>)Delegate.Remove(p2, value);
-                    p = Interlocked.CompareExchange<EventHandler<ChangeDisplay_EventArgs>>(ref eq, p3, p2);
-                }
-                while (p != p2);
-            }
-        }
+        public event EventHandler<ChangeDisplay_EventArgs> ChangeDisplay;
 
         public void OnChangeDisplay(ChangeDisplay_EventArgs e)
         {
-            EventHandler<ChangeDisplay_EventArgs> select2 = eq;
-            if (select2 != null)
+            EventHandler<ChangeDisplay_EventArgs> handler = ChangeDisplay;
+            if (handler != null)
             {
-                select2(this, e);
+                handler(this, e);
             }
         }
 
