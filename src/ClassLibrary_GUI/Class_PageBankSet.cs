@@ -352,7 +352,7 @@ namespace ClassLibrary_GUI
         private void checkbox_StopLightEnable_CheckedChanged(object sender, EventArgs e)
         {
             // Read the index before Items.Clear, which drops the selection.
-            int num = this.combobox_StopLightNum.SelectedIndex;
+            int stop_num = this.combobox_StopLightNum.SelectedIndex;
 
             this.combobox_StopLightNum.Enabled = this.checkbox_StopLightEnable.Checked;
             if (this.checkbox_StopLightEnable.Checked == true)
@@ -367,9 +367,9 @@ namespace ClassLibrary_GUI
                 // The previous choice is kept when it is still a valid group, otherwise the first
                 // group is used. For example, a previous choice of 3 with 2 groups in use, or none
                 // (-1), falls back to 0.
-                if (num >= 0 && this.combobox_StopLightNum.Items.Count > num)
+                if (stop_num >= 0 && this.combobox_StopLightNum.Items.Count > stop_num)
                 {
-                    this.combobox_StopLightNum.SelectedIndex = num;
+                    this.combobox_StopLightNum.SelectedIndex = stop_num;
                 }
                 else
                 {

@@ -87,7 +87,7 @@ namespace ClassLibrary_GUI
         {
             command_detect = command_detect_in;
             laserscan = laserscan_in;
-            Class_data_interface ls_data_in_data = laserscan.ToDataInterface();
+            Class_data_interface ls_data = laserscan.ToDataInterface();
             panel_RegionSet.Parent = parent_in;
             // The page starts hidden, so the owner must call Show to make it visible.
             panel_RegionSet.Hide();
@@ -107,12 +107,12 @@ namespace ClassLibrary_GUI
             // out and is hidden later by renew_size.
             if (config_message_in.Bank_Switch_Display_Flag)
             {
-                ControlDrawTool.init(panel_RegionSet, new Point(panel_RegionSet.Width - 66, 95), new Size(66, panel_RegionSet.Height - 95), ls_parameter_in,  ls_data_in_data, config_message_in);
+                ControlDrawTool.init(panel_RegionSet, new Point(panel_RegionSet.Width - 66, 95), new Size(66, panel_RegionSet.Height - 95), ls_parameter_in,  ls_data, config_message_in);
                 draw_picture = new ClassLibrary_DRAWING.Class_draw_picture(panel_RegionSet, new Point(0, 95), new Size(panel_RegionSet.Width - 66, panel_RegionSet.Height - 95),  laserscan_in);
             }
             else
             {
-                ControlDrawTool.init(panel_RegionSet, new Point(panel_RegionSet.Width - 66, 0), new Size(66, panel_RegionSet.Height),  ls_parameter_in,  ls_data_in_data,  config_message_in);
+                ControlDrawTool.init(panel_RegionSet, new Point(panel_RegionSet.Width - 66, 0), new Size(66, panel_RegionSet.Height),  ls_parameter_in,  ls_data,  config_message_in);
                 draw_picture = new ClassLibrary_DRAWING.Class_draw_picture(panel_RegionSet, new Point(0, 0), new Size(panel_RegionSet.Width - 66, panel_RegionSet.Height),  laserscan_in);
             }
 
