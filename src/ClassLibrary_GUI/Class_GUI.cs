@@ -192,8 +192,7 @@ namespace ClassLibrary_GUI
         {
             get
             {
-                int s=config_message.GRID_SPACE;
-                return s;
+                return config_message.GRID_SPACE;
             }
         }
 
