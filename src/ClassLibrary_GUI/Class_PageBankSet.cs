@@ -416,7 +416,8 @@ namespace ClassLibrary_GUI
             // The new count is accepted only after confirmation or when not shrinking.
             this.use_bank_num = this.combobox_BankNum.SelectedIndex + 1;
 
-            // Capture the stop group before line 394 or the list rebuild changes the selection.
+            // Capture the stop group before the reset to group 0 or the list rebuild changes the
+            // selection.
             int stop_num = this.combobox_StopLightNum.SelectedIndex;
 
             if (this.use_bank_num < 2)
@@ -483,7 +484,7 @@ namespace ClassLibrary_GUI
 
         private void combobox_BankSwitchTime_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Like line 255, the model stores the list index as a code, not the displayed time.
+            // As in init, the model stores the list index as a code, not the displayed time.
             this.laserscan.BankItems.BANK_SWITCH_TIME_CODE = this.combobox_BankSwitchTime.SelectedIndex;
         }
         private void Class_PageBankSet_Change_Bank_Order(object sender, UserControl_Bank_Order.EventArgs_Bank_Order e)
