@@ -21,8 +21,6 @@ namespace ClassLibrary_communication
         #region 公共的 event
         
         #region 事件1 通信口状态
-        // 1.定义事件event
-        private EventHandler<COM_change_EventArgs> COM_status_change_handle;
         // 2.定义event的参数类型(辅助类型)
         public class COM_change_EventArgs : EventArgs
         {
@@ -38,42 +36,15 @@ namespace ClassLibrary_communication
                 get { return this.com_status; }
             }
         }
+        // 1.定义事件event
         // 3.定义对外公共事件
-        public event EventHandler<COM_change_EventArgs> COM_status_change
-        {
-            // Lock-free subscribe: rebuilds the delegate list and retries the compare-exchange
-            // until no other thread has changed it in between.
-            add
-            {
-                EventHandler<COM_change_EventArgs> eventHandler = COM_status_change_handle;
-                EventHandler<COM_change_EventArgs> eventHandler2;
-                do
-                {
-                    eventHandler2 = eventHandler;
-                    EventHandler<COM_change_EventArgs> value2 = (EventHandler<COM_change_EventArgs>)Delegate.Combine(eventHandler2, value);
-                    eventHandler = System.Threading.Interlocked.CompareExchange<EventHandler<COM_change_EventArgs>>(ref COM_status_change_handle, value2, eventHandler2);
-                }
-                while (eventHandler != eventHandler2);
-            }
-            remove
-            {
-                EventHandler<COM_change_EventArgs> eventHandler = COM_status_change_handle;
-                EventHandler<COM_change_EventArgs> eventHandler2;
-                do
-                {
-                    eventHandler2 = eventHandler;
-                    EventHandler<COM_change_EventArgs> value2 = (EventHandler<COM_change_EventArgs>)Delegate.Remove(eventHandler2, value);
-                    eventHandler = System.Threading.Interlocked.CompareExchange<EventHandler<COM_change_EventArgs>>(ref COM_status_change_handle, value2, eventHandler2);
-                }
-                while (eventHandler != eventHandler2);
-            }
-        }
+        public event EventHandler<COM_change_EventArgs> COM_status_change;
         // 4. 在该类内部声明触发事件的方法
         private void On_COM_status_change(COM_change_EventArgs e)
         {
             // Reads the handler into a local once, so an unsubscribe on another thread cannot make
             // it null between the check and the call.
-            EventHandler<COM_change_EventArgs> handler = COM_status_change_handle;
+            EventHandler<COM_change_EventArgs> handler = COM_status_change;
             if (handler != null)
             {
                 // 在该方法里触发事件，以调用所有绑定的方法
@@ -84,8 +55,6 @@ namespace ClassLibrary_communication
 
         #region 事件2 登录状态
 
-        // 1.定义事件event
-        private EventHandler<LOG_change_EventArgs> LOG_status_change_handle;
         // 2.定义event的参数类型(辅助类型)
         public class LOG_change_EventArgs : EventArgs
         {
@@ -101,38 +70,13 @@ namespace ClassLibrary_communication
                 get { return this.log_status; }
             }
         }
+        // 1.定义事件event
         // 3.定义对外公共事件
-        public event EventHandler<LOG_change_EventArgs> LOG_status_change
-        {
-            add
-            {
-                EventHandler<LOG_change_EventArgs> eventHandler = LOG_status_change_handle;
-                EventHandler<LOG_change_EventArgs> eventHandler2;
-                do
-                {
-                    eventHandler2 = eventHandler;
-                    EventHandler<LOG_change_EventArgs> value2 = (EventHandler<LOG_change_EventArgs>)Delegate.Combine(eventHandler2, value);
-                    eventHandler = System.Threading.Interlocked.CompareExchange<EventHandler<LOG_change_EventArgs>>(ref LOG_status_change_handle, value2, eventHandler2);
-                }
-                while (eventHandler != eventHandler2);
-            }
-            remove
-            {
-                EventHandler<LOG_change_EventArgs> eventHandler = LOG_status_change_handle;
-                EventHandler<LOG_change_EventArgs> eventHandler2;
-                do
-                {
-                    eventHandler2 = eventHandler;
-                    EventHandler<LOG_change_EventArgs> value2 = (EventHandler<LOG_change_EventArgs>)Delegate.Remove(eventHandler2, value);
-                    eventHandler = System.Threading.Interlocked.CompareExchange<EventHandler<LOG_change_EventArgs>>(ref LOG_status_change_handle, value2, eventHandler2);
-                }
-                while (eventHandler != eventHandler2);
-            }
-        }
+        public event EventHandler<LOG_change_EventArgs> LOG_status_change;
         // 4. 在该类内部声明触发事件的方法
         private void On_log_status_change(LOG_change_EventArgs e)
         {
-            EventHandler<LOG_change_EventArgs> handler = LOG_status_change_handle;
+            EventHandler<LOG_change_EventArgs> handler = LOG_status_change;
             if (handler != null)
             {
                 // 在该方法里触发事件，以调用所有绑定的方法
@@ -143,8 +87,6 @@ namespace ClassLibrary_communication
         #endregion
 
         #region 事件3 上传数据 event_upload_data
-        // 1.定义事件event
-        private EventHandler<upload_data_EventArgs> upload_data_handle;
         // 2.定义event的参数类型(辅助类型)
         public class upload_data_EventArgs : EventArgs
         {
@@ -160,38 +102,13 @@ namespace ClassLibrary_communication
                 get { return this.data; }
             }
         }
+        // 1.定义事件event
         // 3.定义对外公共事件
-        public event EventHandler<upload_data_EventArgs> event_upload_data
-        {
-            add
-            {
-                EventHandler<upload_data_EventArgs> eventHandler = upload_data_handle;
-                EventHandler<upload_data_EventArgs> eventHandler2;
-                do
-                {
-                    eventHandler2 = eventHandler;
-                    EventHandler<upload_data_EventArgs> value2 = (EventHandler<upload_data_EventArgs>)Delegate.Combine(eventHandler2, value);
-                    eventHandler = System.Threading.Interlocked.CompareExchange<EventHandler<upload_data_EventArgs>>(ref upload_data_handle, value2, eventHandler2);
-                }
-                while (eventHandler != eventHandler2);
-            }
-            remove
-            {
-                EventHandler<upload_data_EventArgs> eventHandler = upload_data_handle;
-                EventHandler<upload_data_EventArgs> eventHandler2;
-                do
-                {
-                    eventHandler2 = eventHandler;
-                    EventHandler<upload_data_EventArgs> value2 = (EventHandler<upload_data_EventArgs>)Delegate.Remove(eventHandler2, value);
-                    eventHandler = System.Threading.Interlocked.CompareExchange<EventHandler<upload_data_EventArgs>>(ref upload_data_handle, value2, eventHandler2);
-                }
-                while (eventHandler != eventHandler2);
-            }
-        }
+        public event EventHandler<upload_data_EventArgs> event_upload_data;
         // 4. 在该类内部声明触发事件的方法
         private void On_event_upload_data(upload_data_EventArgs e)
         {
-            EventHandler<upload_data_EventArgs> handler = upload_data_handle;
+            EventHandler<upload_data_EventArgs> handler = event_upload_data;
             if (handler != null)
             {
                 // 在该方法里触发事件，以调用所有绑定的方法
@@ -201,8 +118,6 @@ namespace ClassLibrary_communication
         #endregion
 
         #region 事件4 实时距离 event_measure_distance
-        // 1.定义事件event
-        private EventHandler<measure_distance_EventArgs> measure_distance_handle;
         // 2.定义event的参数类型(辅助类型)
         public class measure_distance_EventArgs : EventArgs
         {
@@ -230,38 +145,13 @@ namespace ClassLibrary_communication
 
 
         }
+        // 1.定义事件event
         // 3.定义对外公共事件
-        public event EventHandler<measure_distance_EventArgs> event_measure_distance
-        {
-            add
-            {
-                EventHandler<measure_distance_EventArgs> eventHandler = measure_distance_handle;
-                EventHandler<measure_distance_EventArgs> eventHandler2;
-                do
-                {
-                    eventHandler2 = eventHandler;
-                    EventHandler<measure_distance_EventArgs> value2 = (EventHandler<measure_distance_EventArgs>)Delegate.Combine(eventHandler2, value);
-                    eventHandler = System.Threading.Interlocked.CompareExchange<EventHandler<measure_distance_EventArgs>>(ref measure_distance_handle, value2, eventHandler2);
-                }
-                while (eventHandler != eventHandler2);
-            }
-            remove
-            {
-                EventHandler<measure_distance_EventArgs> eventHandler = measure_distance_handle;
-                EventHandler<measure_distance_EventArgs> eventHandler2;
-                do
-                {
-                    eventHandler2 = eventHandler;
-                    EventHandler<measure_distance_EventArgs> value2 = (EventHandler<measure_distance_EventArgs>)Delegate.Remove(eventHandler2, value);
-                    eventHandler = System.Threading.Interlocked.CompareExchange<EventHandler<measure_distance_EventArgs>>(ref measure_distance_handle, value2, eventHandler2);
-                }
-                while (eventHandler != eventHandler2);
-            }
-        }
+        public event EventHandler<measure_distance_EventArgs> event_measure_distance;
         // 4. 在该类内部声明触发事件的方法
         private void On_event_measure_distance(measure_distance_EventArgs e)
         {
-            EventHandler<measure_distance_EventArgs> handler = measure_distance_handle;
+            EventHandler<measure_distance_EventArgs> handler = event_measure_distance;
             if (handler != null)
             {
                 // 在该方法里触发事件，以调用所有绑定的方法
@@ -272,8 +162,6 @@ namespace ClassLibrary_communication
         #endregion
 
         #region 事件5 监测数据 event_monitor
-        // 1.定义事件event
-        private EventHandler<monitor_EventArgs> monitor_handle;
         // 2.定义event的参数类型(辅助类型)
         public class monitor_EventArgs : EventArgs
         {
@@ -369,38 +257,13 @@ namespace ClassLibrary_communication
                 get { return this.reset_status; }
             }
         }
+        // 1.定义事件event
         // 3.定义对外公共事件
-        public event EventHandler<monitor_EventArgs> event_monitor
-        {
-            add
-            {
-                EventHandler<monitor_EventArgs> eventHandler = monitor_handle;
-                EventHandler<monitor_EventArgs> eventHandler2;
-                do
-                {
-                    eventHandler2 = eventHandler;
-                    EventHandler<monitor_EventArgs> value2 = (EventHandler<monitor_EventArgs>)Delegate.Combine(eventHandler2, value);
-                    eventHandler = System.Threading.Interlocked.CompareExchange<EventHandler<monitor_EventArgs>>(ref monitor_handle, value2, eventHandler2);
-                }
-                while (eventHandler != eventHandler2);
-            }
-            remove
-            {
-                EventHandler<monitor_EventArgs> eventHandler = monitor_handle;
-                EventHandler<monitor_EventArgs> eventHandler2;
-                do
-                {
-                    eventHandler2 = eventHandler;
-                    EventHandler<monitor_EventArgs> value2 = (EventHandler<monitor_EventArgs>)Delegate.Remove(eventHandler2, value);
-                    eventHandler = System.Threading.Interlocked.CompareExchange<EventHandler<monitor_EventArgs>>(ref monitor_handle, value2, eventHandler2);
-                }
-                while (eventHandler != eventHandler2);
-            }
-        }
+        public event EventHandler<monitor_EventArgs> event_monitor;
         // 4. 在该类内部声明触发事件的方法
         private void On_event_monitor(monitor_EventArgs e)
         {
-            EventHandler<monitor_EventArgs> handler = monitor_handle;
+            EventHandler<monitor_EventArgs> handler = event_monitor;
             if (handler != null)
             {
                 // 在该方法里触发事件，以调用所有绑定的方法
@@ -412,40 +275,12 @@ namespace ClassLibrary_communication
 
         #region 事件6 测试程序是否正常
         // 1.定义事件event
-        private EventHandler<EventArgs> event_test_handle;
-
         // 3.定义对外公共事件
-        public event EventHandler<EventArgs> event_test
-        {
-            add
-            {
-                EventHandler<EventArgs> eventHandler = event_test_handle;
-                EventHandler<EventArgs> eventHandler2;
-                do
-                {
-                    eventHandler2 = eventHandler;
-                    EventHandler<EventArgs> value2 = (EventHandler<EventArgs>)Delegate.Combine(eventHandler2, value);
-                    eventHandler = System.Threading.Interlocked.CompareExchange<EventHandler<EventArgs>>(ref event_test_handle, value2, eventHandler2);
-                }
-                while (eventHandler != eventHandler2);
-            }
-            remove
-            {
-                EventHandler<EventArgs> eventHandler = event_test_handle;
-                EventHandler<EventArgs> eventHandler2;
-                do
-                {
-                    eventHandler2 = eventHandler;
-                    EventHandler<EventArgs> value2 = (EventHandler<EventArgs>)Delegate.Remove(eventHandler2, value);
-                    eventHandler = System.Threading.Interlocked.CompareExchange<EventHandler<EventArgs>>(ref event_test_handle, value2, eventHandler2);
-                }
-                while (eventHandler != eventHandler2);
-            }
-        }
+        public event EventHandler<EventArgs> event_test;
         // 4. 在该类内部声明触发事件的方法
         private void On_event_test(EventArgs e)
         {
-            EventHandler<EventArgs> handler = event_test_handle;
+            EventHandler<EventArgs> handler = event_test;
             if (handler != null)
             {
                 // 在该方法里触发事件，以调用所有绑定的方法
