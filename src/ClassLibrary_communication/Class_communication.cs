@@ -390,7 +390,7 @@ namespace ClassLibrary_communication
 
             // One distance per scan point. 541 points matches the 1082 distance bytes in each
             // streaming frame.
-            this.distance_data = new Int32[541];
+            this.distance_data = new Int32[Class_REGION.SAMPLE_NUM];
 
             this.com_status = communication_status_enum.free;
 
@@ -1160,16 +1160,16 @@ namespace ClassLibrary_communication
                         }
                         if (continuous_data_buffer[6] == 0x09) // 对于监测命令，功能码为0x09
                         {
-                            for (int i = 0; i < 541; i++)
+                            for (int i = 0; i < Class_REGION.SAMPLE_NUM; i++)
                             {
                                 monitor_data_list[i] = two_byte_to_int(continuous_data_buffer[i * 2 + 10], continuous_data_buffer[i * 2 + 11]);
                             }
                             // The 8 single-byte status values (OSSD, warn1, warn2, aux1-3, bank,
                             // reset) sit at frame offsets 1092 to 1099, right after the 1082
                             // distance bytes. They fill indices 541 to 548 of the 549-entry list.
-                            for (int i = 0; i < this.monitor_data_list.Length-541; i++)
+                            for (int i = 0; i < this.monitor_data_list.Length-Class_REGION.SAMPLE_NUM; i++)
                             {
-                                monitor_data_list[i+541] = Convert.ToInt32(continuous_data_buffer[i + 10 + 1082]);
+                                monitor_data_list[i+Class_REGION.SAMPLE_NUM] = Convert.ToInt32(continuous_data_buffer[i + 10 + 1082]);
                             }
 
                             // The same monitor_data_list array is reused for every frame.
@@ -1597,7 +1597,7 @@ namespace ClassLibrary_communication
             byte[] data_temp_3_byte = new Byte[3];
             for (int i = 0; i < 16; i++)
             {
-                for (int j = 0; j < 541; j++)
+                for (int j = 0; j < Class_REGION.SAMPLE_NUM; j++)
                 {
                     // int_to_byte gives 3 big-endian bytes and only the low two are sent, so each
                     // distance must lie within 0..65535. For example, 70000 (0x011170) would go
@@ -1609,7 +1609,7 @@ namespace ClassLibrary_communication
             }
             for (int i = 0; i < 16; i++)
             {
-                for (int j = 0; j < 541; j++)
+                for (int j = 0; j < Class_REGION.SAMPLE_NUM; j++)
                 {
                     data_temp.Add(Convert.ToByte(data.bank_protect_region_data_status[i,j]));
                 }
@@ -1621,7 +1621,7 @@ namespace ClassLibrary_communication
             }
             for (int i = 0; i < 16; i++)
             {
-                for (int j = 0; j < 541; j++)
+                for (int j = 0; j < Class_REGION.SAMPLE_NUM; j++)
                 {
                     data_temp_3_byte = int_to_byte(data.bank_warn1_region_data[i,j]);
                     data_temp.Add(data_temp_3_byte[1]);
@@ -1630,7 +1630,7 @@ namespace ClassLibrary_communication
             }
             for (int i = 0; i < 16; i++)
             {
-                for (int j = 0; j < 541; j++)
+                for (int j = 0; j < Class_REGION.SAMPLE_NUM; j++)
                 {
                     data_temp.Add(Convert.ToByte(data.bank_warn1_region_data_status[i,j]));
                 }
@@ -1642,7 +1642,7 @@ namespace ClassLibrary_communication
             }
             for (int i = 0; i < 16; i++)
             {
-                for (int j = 0; j < 541; j++)
+                for (int j = 0; j < Class_REGION.SAMPLE_NUM; j++)
                 {
                     data_temp_3_byte = int_to_byte(data.bank_warn2_region_data[i,j]);
                     data_temp.Add(data_temp_3_byte[1]);
@@ -1651,7 +1651,7 @@ namespace ClassLibrary_communication
             }
             for (int i = 0; i < 16; i++)
             {
-                for (int j = 0; j < 541; j++)
+                for (int j = 0; j < Class_REGION.SAMPLE_NUM; j++)
                 {
                     data_temp.Add(Convert.ToByte(data.bank_warn2_region_data_status[i,j]));
                 }
@@ -1793,23 +1793,23 @@ namespace ClassLibrary_communication
             byte[] data_temp_3_byte = new Byte[2];
             for (int i = 0; i < 16; i++)
             {
-                for (int j = 0; j < 541; j++)
+                for (int j = 0; j < Class_REGION.SAMPLE_NUM; j++)
                 {
                     // Each distance takes 2 bytes high-first, so bank i, point j of the protect
                     // field sits at 132 + i*1082 + j*2. For example, bank 1, point 0 is at 1214,
                     // and the 16 banks fill 17312 bytes up to offset 17443.
-                    data_temp_3_byte[0] = b[132+i*541*2+j*2];
-                    data_temp_3_byte[1] = b[132 + i * 541 * 2 + j * 2+1];
+                    data_temp_3_byte[0] = b[132+i*Class_REGION.SAMPLE_NUM*2+j*2];
+                    data_temp_3_byte[1] = b[132 + i * Class_REGION.SAMPLE_NUM * 2 + j * 2+1];
                     data_temp.bank_protect_region_data[i,j] = byte_to_int(data_temp_3_byte);
                 }
             }
             for (int i = 0; i < 16; i++)
             {
-                for (int j = 0; j < 541; j++)
+                for (int j = 0; j < Class_REGION.SAMPLE_NUM; j++)
                 {
                     // The per-point status bytes follow the protect distances at 132 + 17312 =
                     // 17444, one byte per point, 8656 bytes in all.
-                    data_temp.bank_protect_region_data_status[i,j] = Convert.ToInt32(b[132+541*16*2+i*541+j]);
+                    data_temp.bank_protect_region_data_status[i,j] = Convert.ToInt32(b[132+Class_REGION.SAMPLE_NUM*16*2+i*Class_REGION.SAMPLE_NUM+j]);
                 }
             }
 
@@ -1817,26 +1817,26 @@ namespace ClassLibrary_communication
             {
                 // 541*16*3 + 132 = 26100 is the first byte after the protect status block, where
                 // the 16 warn1 bank status bytes start.
-                data_temp.bank_warn1_region_status[i] = Convert.ToInt32(b[132 + 541*16*3 + i]);
+                data_temp.bank_warn1_region_status[i] = Convert.ToInt32(b[132 + Class_REGION.SAMPLE_NUM*16*3 + i]);
             }
             for (int i = 0; i < 16; i++)
             {
-                for (int j = 0; j < 541; j++)
+                for (int j = 0; j < Class_REGION.SAMPLE_NUM; j++)
                 {
                     // Warn1 distances start at 26116, which is 16 bytes past the warn1 bank
                     // status. They use the same 2-byte, 1082-bytes-per-bank layout as the protect
                     // field.
-                    data_temp_3_byte[0] = b[132 + 541*16*3 + 16 + i * 541 * 2 + j * 2];
-                    data_temp_3_byte[1] = b[132 + 541*16*3 + 16 + i * 541 * 2 + j * 2 + 1];
+                    data_temp_3_byte[0] = b[132 + Class_REGION.SAMPLE_NUM*16*3 + 16 + i * Class_REGION.SAMPLE_NUM * 2 + j * 2];
+                    data_temp_3_byte[1] = b[132 + Class_REGION.SAMPLE_NUM*16*3 + 16 + i * Class_REGION.SAMPLE_NUM * 2 + j * 2 + 1];
                     data_temp.bank_warn1_region_data[i,j] = byte_to_int(data_temp_3_byte);
                 }
             }
             for (int i = 0; i < 16; i++)
             {
-                for (int j = 0; j < 541; j++)
+                for (int j = 0; j < Class_REGION.SAMPLE_NUM; j++)
                 {
                     // Warn1 point status starts at 132 + 43280 + 16 = 43428.
-                    data_temp.bank_warn1_region_data_status[i,j] = Convert.ToInt32(b[132 + 541*16*5 + 16 + i * 541 + j]);
+                    data_temp.bank_warn1_region_data_status[i,j] = Convert.ToInt32(b[132 + Class_REGION.SAMPLE_NUM*16*5 + 16 + i * Class_REGION.SAMPLE_NUM + j]);
                 }
             }
 
@@ -1844,65 +1844,65 @@ namespace ClassLibrary_communication
             {
                 // Warn2 bank status starts at 52084. By this point both earlier 16-byte bank
                 // status blocks are counted, so the offset carries +16 here and +32 below.
-                data_temp.bank_warn2_region_status[i] = Convert.ToInt32(b[132 + 541*16*6 + 16 + i]);
+                data_temp.bank_warn2_region_status[i] = Convert.ToInt32(b[132 + Class_REGION.SAMPLE_NUM*16*6 + 16 + i]);
             }
             for (int i = 0; i < 16; i++)
             {
-                for (int j = 0; j < 541; j++)
+                for (int j = 0; j < Class_REGION.SAMPLE_NUM; j++)
                 {
-                    data_temp_3_byte[0] = b[132 + 541*16*6 + 32 + i * 541 * 2 + j * 2];
-                    data_temp_3_byte[1] = b[132 + 541*16*6 + 32 + i * 541 * 2 + j * 2 + 1];
+                    data_temp_3_byte[0] = b[132 + Class_REGION.SAMPLE_NUM*16*6 + 32 + i * Class_REGION.SAMPLE_NUM * 2 + j * 2];
+                    data_temp_3_byte[1] = b[132 + Class_REGION.SAMPLE_NUM*16*6 + 32 + i * Class_REGION.SAMPLE_NUM * 2 + j * 2 + 1];
                     data_temp.bank_warn2_region_data[i,j] = byte_to_int(data_temp_3_byte);
                 }
             }
             for (int i = 0; i < 16; i++)
             {
-                for (int j = 0; j < 541; j++)
+                for (int j = 0; j < Class_REGION.SAMPLE_NUM; j++)
                 {
                     // Warn2 point status spans 69412 to 78067, and the marking data begins right
                     // after it at 78068.
-                    data_temp.bank_warn2_region_data_status[i,j] = Convert.ToInt32(b[132 + 541*16*8 + 32 + i * 541 + j]);
+                    data_temp.bank_warn2_region_data_status[i,j] = Convert.ToInt32(b[132 + Class_REGION.SAMPLE_NUM*16*8 + 32 + i * Class_REGION.SAMPLE_NUM + j]);
                 }
             }
 
 
             // 标记数据
-            int len = Convert.ToInt32(b[541 * 16 * 9 + 164]); // 得到需要读取的字节数
+            int len = Convert.ToInt32(b[Class_REGION.SAMPLE_NUM * 16 * 9 + 164]); // 得到需要读取的字节数
             List<byte> s = new List<byte>();
             // UTF-32 uses 4 bytes per character, so a count of 10 reads 40 bytes. The slot that
             // follows is 40 bytes wide, so the name can hold up to 10 characters.
             for (int i = 0; i < len*4; i++) // 需要做特殊处理，一个字符代表四个字节数据
             {
-                s.Add(b[541 * 16 * 9 + 165 + i]);
+                s.Add(b[Class_REGION.SAMPLE_NUM * 16 * 9 + 165 + i]);
             }
             data_temp.document_name = byte_to_string(s.ToArray()); // 得到数据字符串
             // This is at 78109: 1 length byte plus the 40-byte name slot after 78068. The user
             // name slot is 80 bytes, so it holds up to 20 characters.
-            len = Convert.ToInt32(b[541 * 16 * 9 + 205]); // 得到需要读取的字节数
+            len = Convert.ToInt32(b[Class_REGION.SAMPLE_NUM * 16 * 9 + 205]); // 得到需要读取的字节数
             s.Clear(); // s重载
             for (int i = 0; i < len*4; i++) // 需要做特殊处理，一个字符代表四个字节数据
             {
-                s.Add(b[541 * 16 * 9 + 206 + i]);
+                s.Add(b[Class_REGION.SAMPLE_NUM * 16 * 9 + 206 + i]);
             }
             data_temp.user_name = byte_to_string(s.ToArray()); // 得到数据字符串
             // This is at 78190, after the 1 + 80 bytes of the user name. The note slot is 160
             // bytes, so it holds up to 40 characters.
-            len = Convert.ToInt32(b[541 * 16 * 9 + 286]); // 得到需要读取的字节数
+            len = Convert.ToInt32(b[Class_REGION.SAMPLE_NUM * 16 * 9 + 286]); // 得到需要读取的字节数
             s.Clear(); // s重载
             for (int i = 0; i < len*4; i++) // 需要做特殊处理，一个字符代表四个字节数据
             {
-                s.Add(b[541 * 16 * 9 + 287 + i]);
+                s.Add(b[Class_REGION.SAMPLE_NUM * 16 * 9 + 287 + i]);
             }
             data_temp.note = byte_to_string(s.ToArray()); // 得到数据字符串
             for (int i = 0; i < 16; i++)
             {
                 // Each bank note takes 41 bytes: 1 length byte and a 40-byte slot. The 16 notes
                 // start at 78351 and end at 79006, which is why an upload payload is 79007 bytes.
-                len = Convert.ToInt32(b[541 * 16 * 9 + 447 + i * 41]);
+                len = Convert.ToInt32(b[Class_REGION.SAMPLE_NUM * 16 * 9 + 447 + i * 41]);
                 s.Clear(); // s重载
                 for (int j = 0; j < len*4; j++) // 需要做特殊处理，一个字符代表四个字节数据
                 {
-                    s.Add(b[541 * 16 * 9 + 448 + i * 41 + j]);
+                    s.Add(b[Class_REGION.SAMPLE_NUM * 16 * 9 + 448 + i * 41 + j]);
                 }
                 data_temp.bank_note[i] = byte_to_string(s.ToArray()); // 得到数据字符串
             }
