@@ -1308,9 +1308,9 @@ namespace ClassLibrary_communication
         {
             for (uint i = 0; i < 1000; i++)
             {
-                uint num1 = 556324;
-                uint num2 = 451666;
-                num1 = num1 / num2;
+                uint dividend = 556324;
+                uint divisor = 451666;
+                dividend = dividend / divisor;
             }
         }
 
@@ -1325,18 +1325,18 @@ namespace ClassLibrary_communication
             {
                 try
                 {
-                    int num = this.sp.BytesToRead; // 获取最多有多少字符需要读取
-                    if (num > 0) // 若有，则进行串口读取数据，读取到buf中
+                    int bytes_to_read = this.sp.BytesToRead; // 获取最多有多少字符需要读取
+                    if (bytes_to_read > 0) // 若有，则进行串口读取数据，读取到buf中
                     {
                         // buf is 80000 bytes, so a single read must not exceed that.
                         // ReadBufferSize is set to the same size.
-                        sp.Read(buf, 0, num); // 将串口接收数据移至 buf
+                        sp.Read(buf, 0, bytes_to_read); // 将串口接收数据移至 buf
                     }
                     // The UI thread clears and checks the same list, so each side takes it under
                     // its lock.
                     lock (this.buffer)
                     {
-                        for (int i = 0; i < num; i++) // 将buf内数据添加到buffer中
+                        for (int i = 0; i < bytes_to_read; i++) // 将buf内数据添加到buffer中
                         {
                             this.buffer.Add(buf[i]);
                         }
@@ -1450,15 +1450,15 @@ namespace ClassLibrary_communication
         /// </summary>
         private byte[] int_to_byte(int data)
         {
-            byte[] data_2 = new byte[3];
+            byte[] big_endian = new byte[3];
 
-            byte[] data_3 = BitConverter.GetBytes(data);
+            byte[] little_endian = BitConverter.GetBytes(data);
 
-            data_2[0] = data_3[2];
-            data_2[1] = data_3[1];
-            data_2[2] = data_3[0];
+            big_endian[0] = little_endian[2];
+            big_endian[1] = little_endian[1];
+            big_endian[2] = little_endian[0];
 
-            return data_2;
+            return big_endian;
         }
 
         /// <summary>
@@ -1790,7 +1790,7 @@ namespace ClassLibrary_communication
             {
                 data_temp.bank_protect_region_status[i] = Convert.ToInt32(b[116 + i]);
             }
-            byte[] data_temp_3_byte = new Byte[2];
+            byte[] data_temp_2_byte = new Byte[2];
             for (int i = 0; i < 16; i++)
             {
                 for (int j = 0; j < Class_REGION.SAMPLE_NUM; j++)
@@ -1798,9 +1798,9 @@ namespace ClassLibrary_communication
                     // Each distance takes 2 bytes high-first, so bank i, point j of the protect
                     // field sits at 132 + i*1082 + j*2. For example, bank 1, point 0 is at 1214,
                     // and the 16 banks fill 17312 bytes up to offset 17443.
-                    data_temp_3_byte[0] = b[132+i*Class_REGION.SAMPLE_NUM*2+j*2];
-                    data_temp_3_byte[1] = b[132 + i * Class_REGION.SAMPLE_NUM * 2 + j * 2+1];
-                    data_temp.bank_protect_region_data[i,j] = byte_to_int(data_temp_3_byte);
+                    data_temp_2_byte[0] = b[132+i*Class_REGION.SAMPLE_NUM*2+j*2];
+                    data_temp_2_byte[1] = b[132 + i * Class_REGION.SAMPLE_NUM * 2 + j * 2+1];
+                    data_temp.bank_protect_region_data[i,j] = byte_to_int(data_temp_2_byte);
                 }
             }
             for (int i = 0; i < 16; i++)
@@ -1826,9 +1826,9 @@ namespace ClassLibrary_communication
                     // Warn1 distances start at 26116, which is 16 bytes past the warn1 bank
                     // status. They use the same 2-byte, 1082-bytes-per-bank layout as the protect
                     // field.
-                    data_temp_3_byte[0] = b[132 + Class_REGION.SAMPLE_NUM*16*3 + 16 + i * Class_REGION.SAMPLE_NUM * 2 + j * 2];
-                    data_temp_3_byte[1] = b[132 + Class_REGION.SAMPLE_NUM*16*3 + 16 + i * Class_REGION.SAMPLE_NUM * 2 + j * 2 + 1];
-                    data_temp.bank_warn1_region_data[i,j] = byte_to_int(data_temp_3_byte);
+                    data_temp_2_byte[0] = b[132 + Class_REGION.SAMPLE_NUM*16*3 + 16 + i * Class_REGION.SAMPLE_NUM * 2 + j * 2];
+                    data_temp_2_byte[1] = b[132 + Class_REGION.SAMPLE_NUM*16*3 + 16 + i * Class_REGION.SAMPLE_NUM * 2 + j * 2 + 1];
+                    data_temp.bank_warn1_region_data[i,j] = byte_to_int(data_temp_2_byte);
                 }
             }
             for (int i = 0; i < 16; i++)
@@ -1850,9 +1850,9 @@ namespace ClassLibrary_communication
             {
                 for (int j = 0; j < Class_REGION.SAMPLE_NUM; j++)
                 {
-                    data_temp_3_byte[0] = b[132 + Class_REGION.SAMPLE_NUM*16*6 + 32 + i * Class_REGION.SAMPLE_NUM * 2 + j * 2];
-                    data_temp_3_byte[1] = b[132 + Class_REGION.SAMPLE_NUM*16*6 + 32 + i * Class_REGION.SAMPLE_NUM * 2 + j * 2 + 1];
-                    data_temp.bank_warn2_region_data[i,j] = byte_to_int(data_temp_3_byte);
+                    data_temp_2_byte[0] = b[132 + Class_REGION.SAMPLE_NUM*16*6 + 32 + i * Class_REGION.SAMPLE_NUM * 2 + j * 2];
+                    data_temp_2_byte[1] = b[132 + Class_REGION.SAMPLE_NUM*16*6 + 32 + i * Class_REGION.SAMPLE_NUM * 2 + j * 2 + 1];
+                    data_temp.bank_warn2_region_data[i,j] = byte_to_int(data_temp_2_byte);
                 }
             }
             for (int i = 0; i < 16; i++)
