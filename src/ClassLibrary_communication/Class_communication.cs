@@ -1473,9 +1473,7 @@ namespace ClassLibrary_communication
             b_temp[2] = 0;
             b_temp[3] = 0;
 
-            int data = BitConverter.ToInt32(b_temp, 0);
-
-            return data;
+            return BitConverter.ToInt32(b_temp, 0);
         }
 
         /// <summary>
@@ -1490,9 +1488,7 @@ namespace ClassLibrary_communication
             b[2] = 0;
             b[3] = 0;
 
-            int data = BitConverter.ToInt32(b, 0);
-
-            return data;
+            return BitConverter.ToInt32(b, 0);
         }
 
         /// <summary>
@@ -1507,9 +1503,7 @@ namespace ClassLibrary_communication
             data[2] = h;
             data[3] = 0;
 
-            int temp = BitConverter.ToInt32(data, 0);
-
-            return temp;
+            return BitConverter.ToInt32(data, 0);
         }
 
         /// <summary>
@@ -1517,9 +1511,7 @@ namespace ClassLibrary_communication
         /// </summary>
         private byte[] string_to_byte(string s)
         {
-            byte[] data_2 = Encoding.UTF32.GetBytes(s);
-
-            return data_2;
+            return Encoding.UTF32.GetBytes(s);
         }
 
         /// <summary>
@@ -1527,9 +1519,7 @@ namespace ClassLibrary_communication
         /// </summary>
         private string byte_to_string(byte[] b)
         {
-            string s = Encoding.UTF32.GetString(b);
-
-            return s;
+            return Encoding.UTF32.GetString(b);
         }
 
         /// <summary>
@@ -1720,9 +1710,7 @@ namespace ClassLibrary_communication
                 }
             }
             
-            byte[] data_final = data_temp.ToArray();
-
-            return data_final;
+            return data_temp.ToArray();
         }
 
 
