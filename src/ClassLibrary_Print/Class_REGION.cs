@@ -13,7 +13,7 @@ namespace ClassLibrary_Print
         {
             // One point per index, 0 to 540; each starts with R of 0, so a new region encloses
             // nothing.
-            region_point_group = new Class_RegionPoint[541];
+            region_point_group = new Class_RegionPoint[ClassLibrary_common.Class_REGION.SAMPLE_NUM];
             for (int j = 0; j < region_point_group.Length; j++)
             {
                 region_point_group[j] = new Class_RegionPoint(j, 0);

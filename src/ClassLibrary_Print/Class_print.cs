@@ -141,14 +141,14 @@ namespace ClassLibrary_Print
                 // Each zone has exactly 541 points per group. The data arrays must have at least
                 // 541 columns for every group, and the region's point array must hold at least 541
                 // entries.
-                for (int j = 0; j < 541; j++)
+                for (int j = 0; j < ClassLibrary_common.Class_REGION.SAMPLE_NUM; j++)
                 {
                     BANK[i].protect_region.REGION_POINT_GROUP[j].R = ls_data.bank_protect_region_data[i, j];
                 }
             }
             for (int i = 0; i < ls_data.max_bank_num; i++)
             {
-                for (int j = 0; j < 541; j++)
+                for (int j = 0; j < ClassLibrary_common.Class_REGION.SAMPLE_NUM; j++)
                 {
                     // A status of 0 clears the point's edit flag. Every other value sets it.
                     if (ls_data.bank_protect_region_data_status[i, j] == 0)
@@ -179,14 +179,14 @@ namespace ClassLibrary_Print
             }
             for (int i = 0; i < ls_data.max_bank_num; i++)
             {
-                for (int j = 0; j < 541; j++)
+                for (int j = 0; j < ClassLibrary_common.Class_REGION.SAMPLE_NUM; j++)
                 {
                     BANK[i].warn1_region.REGION_POINT_GROUP[j].R = ls_data.bank_warn1_region_data[i, j];
                 }
             }
             for (int i = 0; i < ls_data.max_bank_num; i++)
             {
-                for (int j = 0; j < 541; j++)
+                for (int j = 0; j < ClassLibrary_common.Class_REGION.SAMPLE_NUM; j++)
                 {
                     if (ls_data.bank_warn1_region_data_status[i, j] == 0)
                     {
@@ -218,14 +218,14 @@ namespace ClassLibrary_Print
                 }
                 for (int i = 0; i < ls_data.max_bank_num; i++)
                 {
-                    for (int j = 0; j < 541; j++)
+                    for (int j = 0; j < ClassLibrary_common.Class_REGION.SAMPLE_NUM; j++)
                     {
                         BANK[i].warn2_region.REGION_POINT_GROUP[j].R = ls_data.bank_warn2_region_data[i, j];
                     }
                 }
                 for (int i = 0; i < ls_data.max_bank_num; i++)
                 {
-                    for (int j = 0; j < 541; j++)
+                    for (int j = 0; j < ClassLibrary_common.Class_REGION.SAMPLE_NUM; j++)
                     {
                         if (ls_data.bank_warn2_region_data_status[i, j] == 0)
                         {
@@ -298,14 +298,14 @@ namespace ClassLibrary_Print
             }
             for (int i = 0; i < ls_data.max_bank_num; i++)
             {
-                for (int j = 0; j < 541; j++)
+                for (int j = 0; j < ClassLibrary_common.Class_REGION.SAMPLE_NUM; j++)
                 {
                     BANK[i].protect_region.REGION_POINT_GROUP[j].R = ls_data.bank_protect_region_data[i, j];
                 }
             }
             for (int i = 0; i < ls_data.max_bank_num; i++)
             {
-                for (int j = 0; j < 541; j++)
+                for (int j = 0; j < ClassLibrary_common.Class_REGION.SAMPLE_NUM; j++)
                 {
                     if (ls_data.bank_protect_region_data_status[i, j] == 0)
                     {
@@ -335,14 +335,14 @@ namespace ClassLibrary_Print
             }
             for (int i = 0; i < ls_data.max_bank_num; i++)
             {
-                for (int j = 0; j < 541; j++)
+                for (int j = 0; j < ClassLibrary_common.Class_REGION.SAMPLE_NUM; j++)
                 {
                     BANK[i].warn1_region.REGION_POINT_GROUP[j].R = ls_data.bank_warn1_region_data[i, j];
                 }
             }
             for (int i = 0; i < ls_data.max_bank_num; i++)
             {
-                for (int j = 0; j < 541; j++)
+                for (int j = 0; j < ClassLibrary_common.Class_REGION.SAMPLE_NUM; j++)
                 {
                     if (ls_data.bank_warn1_region_data_status[i, j] == 0)
                     {
@@ -374,14 +374,14 @@ namespace ClassLibrary_Print
                 }
                 for (int i = 0; i < ls_data.max_bank_num; i++)
                 {
-                    for (int j = 0; j < 541; j++)
+                    for (int j = 0; j < ClassLibrary_common.Class_REGION.SAMPLE_NUM; j++)
                     {
                         BANK[i].warn2_region.REGION_POINT_GROUP[j].R = ls_data.bank_warn2_region_data[i, j];
                     }
                 }
                 for (int i = 0; i < ls_data.max_bank_num; i++)
                 {
-                    for (int j = 0; j < 541; j++)
+                    for (int j = 0; j < ClassLibrary_common.Class_REGION.SAMPLE_NUM; j++)
                     {
                         if (ls_data.bank_warn2_region_data_status[i, j] == 0)
                         {
