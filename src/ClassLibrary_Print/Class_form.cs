@@ -47,7 +47,7 @@ namespace ClassLibrary_Print
           {
               // row_in and column_in start at 1, and the column pitch is the same truncated width
               // / column_num used by the grid.
-              g.DrawString(s_in, font, b, (float)(position.X + (column_in - 1) * (width / column_num)), position.Y + row_space / 2 + (row_in - 1) * (row_space + font.Height));
+              g.DrawString(s_in, font, b, position.X + (column_in - 1) * (width / column_num), position.Y + row_space / 2 + (row_in - 1) * (row_space + font.Height));
           }
         private Point position;
         private int width;

@@ -59,7 +59,7 @@ namespace ClassLibrary_Print
         {
             // row_in and column_in start at 1; text is moved down by half of row_space so it sits
             // in the middle of the row.
-            g.DrawString(s_in, font, b, (float)(position.X + (column_in - 1) * width_first_column), position.Y + row_space / 2 + (row_in - 1) * (row_space + font.Height));
+            g.DrawString(s_in, font, b, position.X + (column_in - 1) * width_first_column, position.Y + row_space / 2 + (row_in - 1) * (row_space + font.Height));
         }
         private Point position;
         private int width;
