@@ -1649,8 +1649,7 @@ namespace ClassLibrary_Print
             Region r = new Region(path);
             path.Dispose();
 
-            Color c1 = Color.FromArgb(150, 180, 180, 180);
-            SolidBrush gray_sb1 = new SolidBrush(c1);
+            SolidBrush gray_sb1 = new SolidBrush(Color.FromArgb(150, 180, 180, 180));
             g.FillRegion(gray_sb1, r);
             if (flag_draw == true)
             {
@@ -1807,8 +1806,7 @@ namespace ClassLibrary_Print
             Region r = new Region(path);
             path.Dispose();
 
-            Color c1 = Color.FromArgb(150, 180, 180, 180);
-            SolidBrush gray_sb1 = new SolidBrush(c1);
+            SolidBrush gray_sb1 = new SolidBrush(Color.FromArgb(150, 180, 180, 180));
             g.FillRegion(gray_sb1, r);
             if (bank.get_bank_status() == true)
             {
