@@ -1646,11 +1646,11 @@ namespace ClassLibrary_Print
             path.AddLine(0, 0, -ls_parameter.Draw_Range, -ls_parameter.Draw_Range);
             path.AddLine(-ls_parameter.Draw_Range, -ls_parameter.Draw_Range, ls_parameter.Draw_Range, -ls_parameter.Draw_Range);
             path.AddLine(ls_parameter.Draw_Range, -ls_parameter.Draw_Range, 0, 0);
-            Region r = new Region(path);
+            Region gray_region = new Region(path);
             path.Dispose();
 
-            SolidBrush gray_sb1 = new SolidBrush(Color.FromArgb(150, 180, 180, 180));
-            g.FillRegion(gray_sb1, r);
+            SolidBrush gray_brush = new SolidBrush(Color.FromArgb(150, 180, 180, 180));
+            g.FillRegion(gray_brush, gray_region);
             if (flag_draw == true)
             {
                 for (int i = 0; i < list_region.Count; i++)
@@ -1803,11 +1803,11 @@ namespace ClassLibrary_Print
             path.AddLine(0, 0, -ls_parameter.Draw_Range, -ls_parameter.Draw_Range);
             path.AddLine(-ls_parameter.Draw_Range, -ls_parameter.Draw_Range, ls_parameter.Draw_Range, -ls_parameter.Draw_Range);
             path.AddLine(ls_parameter.Draw_Range, -ls_parameter.Draw_Range, 0, 0);
-            Region r = new Region(path);
+            Region gray_region = new Region(path);
             path.Dispose();
 
-            SolidBrush gray_sb1 = new SolidBrush(Color.FromArgb(150, 180, 180, 180));
-            g.FillRegion(gray_sb1, r);
+            SolidBrush gray_brush = new SolidBrush(Color.FromArgb(150, 180, 180, 180));
+            g.FillRegion(gray_brush, gray_region);
             if (bank.get_bank_status() == true)
             {
                 draw_region_method(g, bank.protect_region);
@@ -1828,22 +1828,22 @@ namespace ClassLibrary_Print
         private void draw_region_method(Graphics g_in, Class_REGION rg)
         {
             SolidBrush sb = new SolidBrush(rg.COLOR);
-            Pen pen1 = new Pen(rg.COLOR);
+            Pen pen = new Pen(rg.COLOR);
             if (rg.STATUS != region_status.region_null)
             {
                 using (Region fill_region = rg.data_to_draw_region())
                     g_in.FillRegion(sb, fill_region);
-                bool flag = false;
+                bool first_find = false;
                 for (int i = 0; i < rg.REGION_POINT_GROUP.Length; i++)
                 {
-                    // flag is true while inside a run of positive points. It tells the loop
+                    // first_find is true while inside a run of positive points. It tells the loop
                     // whether the current point starts a new run or continues the previous one.
-                    if (flag == false)
+                    if (first_find == false)
                     {
                         if (rg.REGION_POINT_GROUP[i].R>0)
                         {
-                            flag = true;
-                            g_in.DrawLine(pen1,
+                            first_find = true;
+                            g_in.DrawLine(pen,
                                     0, 0,
                                     rg.REGION_POINT_GROUP[i].X,
                                     rg.REGION_POINT_GROUP[i].Y);
@@ -1851,7 +1851,7 @@ namespace ClassLibrary_Print
                             // becomes a single ray out and back.
                             if (i == rg.REGION_POINT_GROUP.Length - 1)
                             {
-                                g_in.DrawLine(pen1,
+                                g_in.DrawLine(pen,
                                     rg.REGION_POINT_GROUP[i].X,
                                     rg.REGION_POINT_GROUP[i].Y,
                                     0, 0);
@@ -1862,14 +1862,14 @@ namespace ClassLibrary_Print
                     {
                         if (rg.REGION_POINT_GROUP[i].R>0)
                         {
-                            g_in.DrawLine(pen1,
+                            g_in.DrawLine(pen,
                                     rg.REGION_POINT_GROUP[i - 1].X,
                                     rg.REGION_POINT_GROUP[i - 1].Y,
                                     rg.REGION_POINT_GROUP[i].X,
                                     rg.REGION_POINT_GROUP[i].Y);
                             if (i == rg.REGION_POINT_GROUP.Length - 1)
                             {
-                                g_in.DrawLine(pen1,
+                                g_in.DrawLine(pen,
                                     rg.REGION_POINT_GROUP[i].X,
                                     rg.REGION_POINT_GROUP[i].Y,
                                     0, 0);
@@ -1880,17 +1880,17 @@ namespace ClassLibrary_Print
                             // The first point with R <= 0 ends the run. The outline returns to the
                             // origin from the last positive point, and the next positive point
                             // starts a new run.
-                            g_in.DrawLine(pen1,
+                            g_in.DrawLine(pen,
                                     rg.REGION_POINT_GROUP[i - 1].X,
                                     rg.REGION_POINT_GROUP[i - 1].Y,
                                     0, 0);
-                            flag = false;
+                            first_find = false;
                         }
                     }
                 }
             }
             sb.Dispose();
-            pen1.Dispose();
+            pen.Dispose();
         }
 
 
