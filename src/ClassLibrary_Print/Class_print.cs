@@ -1520,31 +1520,31 @@ namespace ClassLibrary_Print
             g.ResetTransform();
 
 
-            // Despite their names, max_x and max_y collect the most negative X and Y values, and
-            // min_x and min_y collect the most positive ones. All start at 0, so the origin always
-            // lies inside the computed extent. Zones with a null status are ignored.
-            int max_y = 0, min_y = 0, max_x = 0, min_x = 0;
+            // min_x and min_y collect the most negative X and Y values, and max_x and max_y
+            // collect the most positive ones. All start at 0, so the origin always lies inside the
+            // computed extent. Zones with a null status are ignored.
+            int min_y = 0, max_y = 0, min_x = 0, max_x = 0;
             for (int i = 0; i < list_region.Count; i++)
             {
                 if (list_region[i].STATUS != region_status.region_null)
                 {
                     for (int j = 0; j < list_region[i].REGION_POINT_GROUP.Length; j++)
                     {
-                        if (list_region[i].REGION_POINT_GROUP[j].X < max_x)
-                        {
-                            max_x = list_region[i].REGION_POINT_GROUP[j].X;
-                        }
-                        if (list_region[i].REGION_POINT_GROUP[j].X > min_x)
+                        if (list_region[i].REGION_POINT_GROUP[j].X < min_x)
                         {
                             min_x = list_region[i].REGION_POINT_GROUP[j].X;
                         }
-                        if (list_region[i].REGION_POINT_GROUP[j].Y < max_y)
+                        if (list_region[i].REGION_POINT_GROUP[j].X > max_x)
                         {
-                            max_y = list_region[i].REGION_POINT_GROUP[j].Y;
+                            max_x = list_region[i].REGION_POINT_GROUP[j].X;
                         }
-                        if (list_region[i].REGION_POINT_GROUP[j].Y > min_y)
+                        if (list_region[i].REGION_POINT_GROUP[j].Y < min_y)
                         {
                             min_y = list_region[i].REGION_POINT_GROUP[j].Y;
+                        }
+                        if (list_region[i].REGION_POINT_GROUP[j].Y > max_y)
+                        {
+                            max_y = list_region[i].REGION_POINT_GROUP[j].Y;
                         }
                     }
                 }
@@ -1552,24 +1552,24 @@ namespace ClassLibrary_Print
 
             // After Abs, the four values are distances from the origin to the left, right, bottom
             // and top edges of the combined zones.
-            max_x = Math.Abs(max_x);
-            max_y = Math.Abs(max_y);
+            min_x = Math.Abs(min_x);
+            min_y = Math.Abs(min_y);
 
             // 50 units of the 620 x 500 frame are kept as a margin, half on each side of the
             // drawing.
             float space = 50;
 
-            float n_max_x = max_x;
             float n_min_x = min_x;
-            float n_max_y = min_y;
-            float n_min_y = max_y;
+            float n_max_x = max_x;
+            float n_max_y = max_y;
+            float n_min_y = min_y;
 
             float n_width = draw_width;
             float n_height = draw_height;
             // The origin is shifted right in proportion to how much of the extent lies left of it.
             // Example: X from -2000 to 3000 gives (620 - 50) * 2000 / 5000 = 228, so the origin
             // lands at 100 + 228 + 25 = 353.
-            float n_ref_x = (n_width - space) * (n_max_x / (n_max_x + n_min_x));
+            float n_ref_x = (n_width - space) * (n_min_x / (n_min_x + n_max_x));
             // n_max_y holds the upward extent, and Y is flipped below. So the origin is moved down
             // by the share of height that lies above it, leaving room for the upper part.
             float n_ref_y = (n_height - space) * (n_max_y / (n_max_y + n_min_y));
@@ -1599,7 +1599,7 @@ namespace ClassLibrary_Print
             g.ScaleTransform(1, -1);
             // The smaller of the two axis scales keeps the whole extent inside the frame. Example:
             // 570 / 5000 = 0.114 for X and 450 / 4000 = 0.1125 for Y, so 0.1125 is used.
-            float full_ref_x = (n_width - space) / (n_max_x + n_min_x);
+            float full_ref_x = (n_width - space) / (n_min_x + n_max_x);
             float full_ref_y = (n_height - space) / (n_max_y + n_min_y);
             float full_ref = full_ref_x;
             if (full_ref_x >= full_ref_y)
@@ -1679,80 +1679,80 @@ namespace ClassLibrary_Print
             g.ResetTransform();
 
 
-            int max_y=0,min_y=0,max_x=0,min_x=0;
+            int min_y=0,max_y=0,min_x=0,max_x=0;
             for (int i = 0; i < bank.protect_region.REGION_POINT_GROUP.Length; i++)
             {
-                if (bank.protect_region.REGION_POINT_GROUP[i].X < max_x)
-                {
-                    max_x = bank.protect_region.REGION_POINT_GROUP[i].X;
-                }
-                if (bank.protect_region.REGION_POINT_GROUP[i].X > min_x)
+                if (bank.protect_region.REGION_POINT_GROUP[i].X < min_x)
                 {
                     min_x = bank.protect_region.REGION_POINT_GROUP[i].X;
                 }
-                if (bank.protect_region.REGION_POINT_GROUP[i].Y < max_y)
+                if (bank.protect_region.REGION_POINT_GROUP[i].X > max_x)
                 {
-                    max_y = bank.protect_region.REGION_POINT_GROUP[i].Y;
+                    max_x = bank.protect_region.REGION_POINT_GROUP[i].X;
                 }
-                if (bank.protect_region.REGION_POINT_GROUP[i].Y > min_y)
+                if (bank.protect_region.REGION_POINT_GROUP[i].Y < min_y)
                 {
                     min_y = bank.protect_region.REGION_POINT_GROUP[i].Y;
+                }
+                if (bank.protect_region.REGION_POINT_GROUP[i].Y > max_y)
+                {
+                    max_y = bank.protect_region.REGION_POINT_GROUP[i].Y;
                 }
             }
             for (int i = 0; i < bank.warn1_region.REGION_POINT_GROUP.Length; i++)
             {
-                if (bank.warn1_region.REGION_POINT_GROUP[i].X < max_x)
-                {
-                    max_x = bank.warn1_region.REGION_POINT_GROUP[i].X;
-                }
-                if (bank.warn1_region.REGION_POINT_GROUP[i].X > min_x)
+                if (bank.warn1_region.REGION_POINT_GROUP[i].X < min_x)
                 {
                     min_x = bank.warn1_region.REGION_POINT_GROUP[i].X;
                 }
-                if (bank.warn1_region.REGION_POINT_GROUP[i].Y < max_y)
+                if (bank.warn1_region.REGION_POINT_GROUP[i].X > max_x)
                 {
-                    max_y = bank.warn1_region.REGION_POINT_GROUP[i].Y;
+                    max_x = bank.warn1_region.REGION_POINT_GROUP[i].X;
                 }
-                if (bank.warn1_region.REGION_POINT_GROUP[i].Y > min_y)
+                if (bank.warn1_region.REGION_POINT_GROUP[i].Y < min_y)
                 {
                     min_y = bank.warn1_region.REGION_POINT_GROUP[i].Y;
+                }
+                if (bank.warn1_region.REGION_POINT_GROUP[i].Y > max_y)
+                {
+                    max_y = bank.warn1_region.REGION_POINT_GROUP[i].Y;
                 }
             }
             if (ls_data.type == 8 || ls_data.type == 16)
             {
                 for (int i = 0; i < bank.warn2_region.REGION_POINT_GROUP.Length; i++)
                 {
-                    if (bank.warn2_region.REGION_POINT_GROUP[i].X < max_x)
-                    {
-                        max_x = bank.warn2_region.REGION_POINT_GROUP[i].X;
-                    }
-                    if (bank.warn2_region.REGION_POINT_GROUP[i].X > min_x)
+                    if (bank.warn2_region.REGION_POINT_GROUP[i].X < min_x)
                     {
                         min_x = bank.warn2_region.REGION_POINT_GROUP[i].X;
                     }
-                    if (bank.warn2_region.REGION_POINT_GROUP[i].Y < max_y)
+                    if (bank.warn2_region.REGION_POINT_GROUP[i].X > max_x)
                     {
-                        max_y = bank.warn2_region.REGION_POINT_GROUP[i].Y;
+                        max_x = bank.warn2_region.REGION_POINT_GROUP[i].X;
                     }
-                    if (bank.warn2_region.REGION_POINT_GROUP[i].Y > min_y)
+                    if (bank.warn2_region.REGION_POINT_GROUP[i].Y < min_y)
                     {
                         min_y = bank.warn2_region.REGION_POINT_GROUP[i].Y;
                     }
+                    if (bank.warn2_region.REGION_POINT_GROUP[i].Y > max_y)
+                    {
+                        max_y = bank.warn2_region.REGION_POINT_GROUP[i].Y;
+                    }
                 }
             }
-            max_x = Math.Abs(max_x);
-            max_y = Math.Abs(max_y);
+            min_x = Math.Abs(min_x);
+            min_y = Math.Abs(min_y);
 
             float space = 50;
 
-            float n_max_x = max_x;
             float n_min_x = min_x;
-            float n_max_y = min_y;
-            float n_min_y = max_y;
+            float n_max_x = max_x;
+            float n_max_y = max_y;
+            float n_min_y = min_y;
 
             float n_width = draw_width;
             float n_height = draw_height;
-            float n_ref_x = (n_width - space) * (n_max_x / (n_max_x + n_min_x));
+            float n_ref_x = (n_width - space) * (n_min_x / (n_min_x + n_max_x));
             float n_ref_y = (n_height - space) * (n_max_y / (n_max_y + n_min_y));
 
             // A group that is not set gets a centred origin and a fixed 0.1 scale, and its zones
@@ -1767,7 +1767,7 @@ namespace ClassLibrary_Print
             }
 
             g.ScaleTransform(1, -1);
-            float full_ref_x = (n_width - space) / (n_max_x + n_min_x);
+            float full_ref_x = (n_width - space) / (n_min_x + n_max_x);
             float full_ref_y = (n_height - space) / (n_max_y + n_min_y);
             float full_ref = full_ref_x;
             if (full_ref_x >= full_ref_y)
