@@ -81,9 +81,9 @@ namespace ClassLibrary_DRAWING
     {
       my_parameter = new Class_parameter();
 
-      // 451 + 90 slots; this must be at least the point count of any region passed in, because
-      // every loop over REGION_POINT_GROUP indexes this array with the same i.
-      edit_point_group = new Class_edit_point[451+90];
+      // One slot per sample; this must be at least the point count of any region passed in,
+      // because every loop over REGION_POINT_GROUP indexes this array with the same i.
+      edit_point_group = new Class_edit_point[Class_REGION.SAMPLE_NUM];
       for (int i = 0; i < edit_point_group.Length; i++)
       {
         edit_point_group[i] = new Class_edit_point(new Point(0, 0), draw_plan_in.SF.value, false);
