@@ -45,16 +45,16 @@ namespace ClassLibrary_DRAWING
     private Class_edit_point[] edit_point_group;
     private bool all_edit_point;
     #region EVENT
-    public event EventHandler<Class_coverage_edit_region.drag_edit_point_start_EventArgs> drag_edit_point_start_event;
+    public event EventHandler<drag_edit_point_start_EventArgs> drag_edit_point_start_event;
 
-    private void On_drag_edit_point_start_event(Class_coverage_edit_region.drag_edit_point_start_EventArgs e)
+    private void On_drag_edit_point_start_event(drag_edit_point_start_EventArgs e)
     {
       // Copying the delegate to a local first means a subscriber leaving between the null check
       // and the call cannot cause a null call.
-      EventHandler<Class_coverage_edit_region.drag_edit_point_start_EventArgs> dragEditPointStartEvent = this.drag_edit_point_start_event;
-      if (dragEditPointStartEvent == null)
+      EventHandler<drag_edit_point_start_EventArgs> handler = this.drag_edit_point_start_event;
+      if (handler == null)
         return;
-      dragEditPointStartEvent((object)this, e);
+      handler(this, e);
     }
 
     public class drag_edit_point_start_EventArgs : EventArgs
@@ -352,7 +352,7 @@ namespace ClassLibrary_DRAWING
         if ((edit_point_group[i].REGION.IsVisible(p))
           && (edit_point_group[i].DISPLAY_FLAG == true))
         {
-          On_drag_edit_point_start_event(new Class_coverage_edit_region.drag_edit_point_start_EventArgs(edit_point_group[i].CENTER_POINT));
+          On_drag_edit_point_start_event(new drag_edit_point_start_EventArgs(edit_point_group[i].CENTER_POINT));
           break;
         }
       }
