@@ -188,9 +188,9 @@ namespace ClassLibrary_DRAWING
     {
       if (current_region == null)
         return;
-            Color color=Color.FromArgb(150,255,0,0);
-            Color color1 = Color.FromArgb(150,255,255,0);
-            Color color2 = Color.FromArgb(150,128, 255, 128);
+            Color protect_color=Color.FromArgb(150,255,0,0);
+            Color warn1_color = Color.FromArgb(150,255,255,0);
+            Color warn2_color = Color.FromArgb(150,128, 255, 128);
             Color pen_outline_color = Color.FromArgb(250,0,0,255);
             Color selected_point_color = Color.FromArgb(100, 0, 0, 255);
             // Alpha 0 makes this fully transparent. Both branches below overwrite it before it is
@@ -199,7 +199,7 @@ namespace ClassLibrary_DRAWING
             Color black_color = Color.FromArgb(255, 0, 0, 0);
             Color color_outline;
             color_outline = new Color();
-            SolidBrush tBrush = new SolidBrush(color);
+            SolidBrush region_brush = new SolidBrush(protect_color);
             SolidBrush point_brush = new SolidBrush(pen_outline_color);
             SolidBrush selected_point_brush = new SolidBrush(selected_point_color);
             HatchBrush hatchBrush;
@@ -219,16 +219,16 @@ namespace ClassLibrary_DRAWING
       switch (current_region.TYPE)
       {
         case region_type.protect:
-            color_outline = color;
-            tBrush.Color = color;
+            color_outline = protect_color;
+            region_brush.Color = protect_color;
           break;
         case region_type.warn1:
-            color_outline = color1;
-            tBrush.Color = color1;
+            color_outline = warn1_color;
+            region_brush.Color = warn1_color;
           break;
         case region_type.warn2:
-            color_outline = color2;
-            tBrush.Color = color2;
+            color_outline = warn2_color;
+            region_brush.Color = warn2_color;
           break;
       }
 
@@ -241,25 +241,25 @@ namespace ClassLibrary_DRAWING
       {
         if (current_region.TYPE == region_type.protect)
         {
-          Region tempRegion = current_region.data_to_draw_region();
+          Region over_max_region = current_region.data_to_draw_region();
           // What is left after Exclude is the part of the zone beyond the allowed maximum, and
-          // only that part gets the dark hatch. Exclude changes tempRegion in place, which is why
-          // a new region is built from the data each time.
-          tempRegion.Exclude(max_protect_draw_region);//exclude max
-          HatchBrush tBrush2 = new HatchBrush(HatchStyle.Percent60, black_color, Max_Background_Color);
-          draw_plan.g.FillRegion(tBrush2, tempRegion);
-          tBrush2.Dispose();
-          tempRegion.Dispose();
+          // only that part gets the dark hatch. Exclude changes over_max_region in place, which
+          // is why a new region is built from the data each time.
+          over_max_region.Exclude(max_protect_draw_region);//exclude max
+          HatchBrush over_max_brush = new HatchBrush(HatchStyle.Percent60, black_color, Max_Background_Color);
+          draw_plan.g.FillRegion(over_max_brush, over_max_region);
+          over_max_brush.Dispose();
+          over_max_region.Dispose();
         }
         else
         {
           // Both warning types, warn1 and warn2, are checked against the warning maximum.
-          Region tempRegion = current_region.data_to_draw_region();
-          tempRegion.Exclude(max_warn_draw_region);
-          HatchBrush tBrush2 = new HatchBrush(HatchStyle.Percent60, black_color, Max_Background_Color);
-          draw_plan.g.FillRegion(tBrush2, tempRegion);
-          tBrush2.Dispose();
-          tempRegion.Dispose();
+          Region over_max_region = current_region.data_to_draw_region();
+          over_max_region.Exclude(max_warn_draw_region);
+          HatchBrush over_max_brush = new HatchBrush(HatchStyle.Percent60, black_color, Max_Background_Color);
+          draw_plan.g.FillRegion(over_max_brush, over_max_region);
+          over_max_brush.Dispose();
+          over_max_region.Dispose();
         }
       }
 
@@ -292,26 +292,26 @@ namespace ClassLibrary_DRAWING
         }
       }
 
-      // In move or rotate mode temp_region holds the preview shape. temp1 becomes the symmetric
-      // difference of the two shapes and is hatched. temp2 XOR temp1 then leaves the overlap,
-      // which is filled solid.
+      // In move or rotate mode temp_region holds the preview shape. difference_region becomes the
+      // symmetric difference of the two shapes and is hatched. overlap_region XOR
+      // difference_region then leaves the overlap, which is filled solid.
       if (temp_region != null) //move, rotation mode
       {
-        Region temp1 = current_region.data_to_draw_region();
-        Region temp2 = current_region.data_to_draw_region();
-        Region temp3 = temp_region.data_to_draw_region();
-        temp1.Xor(temp3);
-        draw_plan.g.FillRegion(hatchBrush, temp1);
-        // This must run after temp1 has been XORed, because it relies on temp1 already holding the
-        // difference.
-        temp2.Xor(temp1);
+        Region difference_region = current_region.data_to_draw_region();
+        Region overlap_region = current_region.data_to_draw_region();
+        Region preview_region = temp_region.data_to_draw_region();
+        difference_region.Xor(preview_region);
+        draw_plan.g.FillRegion(hatchBrush, difference_region);
+        // This must run after difference_region has been XORed, because it relies on
+        // difference_region already holding the difference.
+        overlap_region.Xor(difference_region);
         using (SolidBrush temp_brush = new SolidBrush(current_region.COLOR))
-          draw_plan.g.FillRegion(temp_brush, temp2);
-        temp1.Dispose();
-        temp2.Dispose();
-        temp3.Dispose();
+          draw_plan.g.FillRegion(temp_brush, overlap_region);
+        difference_region.Dispose();
+        overlap_region.Dispose();
+        preview_region.Dispose();
       }
-      tBrush.Dispose();
+      region_brush.Dispose();
       point_brush.Dispose();
       selected_point_brush.Dispose();
       hatchBrush.Dispose();
@@ -329,16 +329,16 @@ namespace ClassLibrary_DRAWING
     /// </summary>
     public int add_edit_point(Point p)
     {
-      int tempInt = -1;
+      int point_index = -1;
       for (int i = 0; i < current_region.REGION_POINT_GROUP.Length; i++)
       {
         if (edit_point_group[i].REGION.IsVisible(p))
         {
-          tempInt = i;
+          point_index = i;
           break;
         }
       }
-      return tempInt;
+      return point_index;
     }
 
     /// <summary>
@@ -382,18 +382,18 @@ namespace ClassLibrary_DRAWING
         g_in.FillRegion(tempBrush, fill_region);
 
       {
-        // temp_OK means an outline run is open. A point with R > 0 either opens a run from the
-        // origin or extends the current one. A point with R <= 0 closes the run back to the
-        // origin. The last point always closes back to the origin, so each run of non-zero points
-        // is drawn as its own wedge.
-        bool temp_OK = false;
+        // have_pt_already means an outline run is open. A point with R > 0 either opens a run
+        // from the origin or extends the current one. A point with R <= 0 closes the run back to
+        // the origin. The last point always closes back to the origin, so each run of non-zero
+        // points is drawn as its own wedge.
+        bool have_pt_already = false;
         for (int i = 0; i < rg.REGION_POINT_GROUP.Length; i++)
         {
-          if (temp_OK == false)
+          if (have_pt_already == false)
           {
             if (rg.REGION_POINT_GROUP[i].R > 0)
             {
-              temp_OK = true;
+              have_pt_already = true;
               g_in.DrawLine(tempPen, 0, 0, rg.REGION_POINT_GROUP[i].X, rg.REGION_POINT_GROUP[i].Y);
               if (i == rg.REGION_POINT_GROUP.Length - 1)//last point
               {
@@ -414,7 +414,7 @@ namespace ClassLibrary_DRAWING
             else
             {
               g_in.DrawLine(tempPen, rg.REGION_POINT_GROUP[i - 1].X, rg.REGION_POINT_GROUP[i - 1].Y, 0, 0);
-              temp_OK = false;
+              have_pt_already = false;
             }
           }
         }

@@ -558,7 +558,7 @@ namespace ClassLibrary_DRAWING
 
             int shift_x = this.draw_plane.ORIGIN_SHIFT_X;
             int shift_y = this.draw_plane.ORIGIN_SHIFT_Y;
-            float sf0 = this.draw_plane.SF.value;
+            float old_sf = this.draw_plane.SF.value;
 
             // A hidden canvas ignores the wheel entirely, and the scale is not changed.
             if (picturebox_draw.Visible == false) { return; }
