@@ -465,8 +465,7 @@ namespace ClassLibrary_DRAWING
                            r_in.REGION_POINT_GROUP[i].X, r_in.REGION_POINT_GROUP[i].Y);
         }
       }
-      Region tempRegion = new Region(tempPath);
-      return tempRegion;
+      return new Region(tempPath);
     }
     /// <summary>
     /// Must run before any hit test. Until draw has been called, every edit point sits at (0,0)

@@ -328,9 +328,8 @@ namespace ClassLibrary_DRAWING
             // The XOR with the full square keeps the area inside the square but outside the
             // outline. Any part of the outline beyond the square is kept as well.
             rg_notdraw.Xor(all_draw_region);
-            Region rg3 = rg_notdraw;
 
-            return rg3;
+            return rg_notdraw;
         }
     }
 }

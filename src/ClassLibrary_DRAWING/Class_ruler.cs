@@ -49,14 +49,12 @@ namespace ClassLibrary_DRAWING
         private int distance_of_two_point(Point p1, Point p2)
         {
             double x1, x2, y1, y2,ans;
-            int ans_int;
             x1 = Convert.ToDouble(p1.X);
             y1 = Convert.ToDouble(p1.Y);
             x2 = Convert.ToDouble(p2.X);
             y2 = Convert.ToDouble(p2.Y);
             ans = Math.Sqrt((x1-x2)*(x1-x2)+(y1-y2)*(y1-y2));
-            ans_int = Convert.ToInt32(ans);
-            return ans_int;
+            return Convert.ToInt32(ans);
         }
     }
 }
