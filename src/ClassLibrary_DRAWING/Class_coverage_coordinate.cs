@@ -59,9 +59,9 @@ namespace ClassLibrary_DRAWING
                         0,
                         draw_plan.DRAW_RANGE_RADIUS);
                     draw_plan.g.ResetTransform();
-                    draw_plan.g.TranslateTransform((float)draw_plan.ORIGIN_SHIFT_X, (float)draw_plan.ORIGIN_SHIFT_Y);//平移
+                    draw_plan.g.TranslateTransform(draw_plan.ORIGIN_SHIFT_X, draw_plan.ORIGIN_SHIFT_Y);//平移
                     draw_plan.g.ScaleTransform(draw_plan.SF.value, draw_plan.SF.value);//缩放
-                    draw_plan.g.RotateTransform((float)(-draw_plan.ROTATE_DEG));//旋转
+                    draw_plan.g.RotateTransform(-draw_plan.ROTATE_DEG);//旋转
                     //绘制坐标数字
                     for (int i = 0; i < draw_plan.DRAW_RANGE_RADIUS / space_grid + 1; ++i)
                     {
@@ -99,9 +99,9 @@ namespace ClassLibrary_DRAWING
                             2 * i * space_grid);
                     }
                     draw_plan.g.ResetTransform();
-                    draw_plan.g.TranslateTransform((float)draw_plan.ORIGIN_SHIFT_X, (float)draw_plan.ORIGIN_SHIFT_Y);//平移
+                    draw_plan.g.TranslateTransform(draw_plan.ORIGIN_SHIFT_X, draw_plan.ORIGIN_SHIFT_Y);//平移
                     draw_plan.g.ScaleTransform(draw_plan.SF.value, draw_plan.SF.value);//缩放
-                    draw_plan.g.RotateTransform((float)(-draw_plan.ROTATE_DEG));//旋转
+                    draw_plan.g.RotateTransform(-draw_plan.ROTATE_DEG);//旋转
                     //绘制坐标数字
                     for (int i = 0; i < draw_plan.DRAW_RANGE_RADIUS / space_grid + 1; ++i)
                     {

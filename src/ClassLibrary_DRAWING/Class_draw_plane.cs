@@ -225,8 +225,8 @@ namespace ClassLibrary_DRAWING
                         
                 // These are recomputed as doubles so that R1 keeps the fraction that the int
                 // real_x and real_y dropped.
-                x1 = (double)((x_in - origin_shift_x) / SF.value);
-                y1 = (double)((origin_shift_y - y_in) / SF.value);
+                x1 = (x_in - origin_shift_x) / SF.value;
+                y1 = (origin_shift_y - y_in) / SF.value;
 
                 R1 = Math.Sqrt(x1 * x1 + y1 * y1);
 
