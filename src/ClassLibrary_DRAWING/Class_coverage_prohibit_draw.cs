@@ -122,26 +122,14 @@ namespace ClassLibrary_DRAWING
             /////////////////////////////////////////////////
             //////
             /////建立禁止進入之保護圍 法規行為
-            rg_right_protect_notdraw_30 = new Region();
-            // The new Region() created on the line above is released before the built region
-            // replaces it, so only the built region remains in the field.
-            rg_right_protect_notdraw_30.Dispose();
             rg_right_protect_notdraw_30 = bulid_not_draw_region(max_protect_region_30);
 
-            rg_right_protect_notdraw_40 = new Region();
-            rg_right_protect_notdraw_40.Dispose();
             rg_right_protect_notdraw_40 = bulid_not_draw_region(max_protect_region_40);
 
-            rg_right_protect_notdraw_50 = new Region();
-            rg_right_protect_notdraw_50.Dispose();
             rg_right_protect_notdraw_50 = bulid_not_draw_region(max_protect_region_50);
 
-            rg_right_protect_notdraw_70 = new Region();
-            rg_right_protect_notdraw_70.Dispose();
             rg_right_protect_notdraw_70 = bulid_not_draw_region(max_protect_region_70);
 
-            rg_right_protect_notdraw_150 = new Region();
-            rg_right_protect_notdraw_150.Dispose();
             rg_right_protect_notdraw_150 = bulid_not_draw_region(max_protect_region_150);
 
             // The array index is the object code used by set_protect_notdraw. A code must be
@@ -160,24 +148,14 @@ namespace ClassLibrary_DRAWING
             ////////
             //////
             /////建立警告一圍 法規行為
-            rg_right_warn_notdraw_30 = new Region();
-            rg_right_warn_notdraw_30.Dispose();
             rg_right_warn_notdraw_30 = bulid_not_draw_region(max_warn_region_30);
 
-            rg_right_warn_notdraw_40 = new Region();
-            rg_right_warn_notdraw_40.Dispose();
             rg_right_warn_notdraw_40 = bulid_not_draw_region(max_warn_region_40);
 
-            rg_right_warn_notdraw_50 = new Region();
-            rg_right_warn_notdraw_50.Dispose();
             rg_right_warn_notdraw_50 = bulid_not_draw_region(max_warn_region_50);
 
-            rg_right_warn_notdraw_70 = new Region();
-            rg_right_warn_notdraw_70.Dispose();
             rg_right_warn_notdraw_70 = bulid_not_draw_region(max_warn_region_70);
 
-            rg_right_warn_notdraw_150 = new Region();
-            rg_right_warn_notdraw_150.Dispose();
             rg_right_warn_notdraw_150 = bulid_not_draw_region(max_warn_region_150);
 
             rg_warn_notdraw_data = new Region[5]{
