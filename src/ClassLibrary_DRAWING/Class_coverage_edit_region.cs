@@ -202,6 +202,7 @@ namespace ClassLibrary_DRAWING
             SolidBrush region_brush = new SolidBrush(protect_color);
             SolidBrush point_brush = new SolidBrush(pen_outline_color);
             SolidBrush selected_point_brush = new SolidBrush(selected_point_color);
+            Pen selected_point_pen = new Pen(selected_point_brush);
             HatchBrush hatchBrush;
             // The hatch background shows the mode: orange for add, grey for any other operation.
             // The same colour is reused below as the background of the over-range hatch.
@@ -286,8 +287,7 @@ namespace ClassLibrary_DRAWING
           {
             if (edit_point_group[i].DISPLAY_FLAG == true)
               continue;
-            using (Pen selected_point_pen = new Pen(selected_point_brush))
-              draw_plan.g.DrawRectangle(selected_point_pen, edit_point_group[i].RECTANGLE);
+            draw_plan.g.DrawRectangle(selected_point_pen, edit_point_group[i].RECTANGLE);
           }
         }
       }
@@ -314,6 +314,7 @@ namespace ClassLibrary_DRAWING
       region_brush.Dispose();
       point_brush.Dispose();
       selected_point_brush.Dispose();
+      selected_point_pen.Dispose();
       hatchBrush.Dispose();
     }
 
